@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Collections.Generic;
+
+namespace DashboardModels
+{
+    public static class ExtensionMethods
+    {
+        /// <summary>
+        /// Joins the strings, skipping null and empty ones and trimming each one kept. Example: ["
+        /// a", "", "b "] with ", " gives "a, b". Whitespace-only entries are kept as empty
+        /// segments. This throws on a null list.
+        /// </summary>
+        public static string JoinAndTrim(this List<string> strList, string seperator)
+        {
+            StringBuilder rtn = new StringBuilder();
+            // Despite its name, this becomes true after the first item is written, and from then
+            // on the separator is added before each item.
+            bool first = false;
+            foreach (var str in strList)
+            {
+                if (!string.IsNullOrEmpty(str))
+                {
+                    if (first)
+                    {
+                        rtn.Append(seperator + str.Trim());
+                    }
+                    else
+                    {
+                        rtn.Append(str.Trim());
+                    }
+                    first = true;
+                }
+            }
+            return rtn.ToString();
+        }
+    }
+}

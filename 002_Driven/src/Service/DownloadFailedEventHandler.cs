@@ -1,0 +1,6 @@
+namespace Driven.Service {
+    /// <summary>
+    /// Carries no details; only the failure itself is signalled.
+    /// </summary>
+    public delegate void DownloadFailedEventHandler(object sender);
+}

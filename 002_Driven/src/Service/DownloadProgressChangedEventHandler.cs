@@ -1,0 +1,8 @@
+using Booking;
+
+namespace Driven.Service {
+    /// <summary>
+    /// Reports download progress through DownloadProgress.
+    /// </summary>
+    public delegate void DownloadProgressChangedEventHandler ( object sender, DownloadProgress args );
+}
