@@ -46,12 +46,6 @@ namespace Xamarin.Forms.GoogleMaps
         }
     }
 
-    // Inside a page, `Bounds` names the page's own Bounds property (a Rectangle), so `Bounds.FromPositions(...)` there lands here.
-    public static class BoundsRectangleExtensions
-    {
-        public static Bounds FromPositions(this Rectangle rectangle, IEnumerable<Position> positions) => Bounds.FromPositions(positions);
-    }
-
     public sealed class CameraPosition
     {
         public CameraPosition(Position target, double zoom)
