@@ -1,0 +1,439 @@
+// Stand-in for Mono.Android (the Android runtime API): Android.App, Content, Net, OS, Preferences and AndroidX activities; the application context, activity lifecycle, intents and in-memory default shared preferences.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Android.Content;
+using Android.Content.PM;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    public abstract class Context : Java.Lang.Object
+    {
+        protected Context()
+        {
+        }
+
+        protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        // The device receives the intent; here it is written to the console.
+        public virtual void StartActivity(Intent intent)
+        {
+            Console.WriteLine("[device] intent " + intent);
+        }
+
+        public Drawable GetDrawable(int id) => new Drawable(id);
+    }
+
+    public class Intent : Java.Lang.Object
+    {
+        public const string ActionCall = "android.intent.action.CALL";
+        public const string ActionMain = "android.intent.action.MAIN";
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
+        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
+
+        public Intent()
+        {
+        }
+
+        public Intent(string action)
+        {
+            Action = action;
+        }
+
+        public Intent(string action, Android.Net.Uri uri)
+        {
+            Action = action;
+            Data = uri;
+        }
+
+        public string Action { get; set; }
+        public Android.Net.Uri Data { get; set; }
+        public string DataString => Data?.ToString();
+
+        public override string ToString() => Data == null ? Action : Action + " " + Data;
+    }
+
+    public interface ISharedPreferences : IJavaObject
+    {
+        bool Contains(string key);
+        string GetString(string key, string defValue);
+        int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
+        bool GetBoolean(string key, bool defValue);
+        ISharedPreferencesEditor Edit();
+    }
+
+    public interface ISharedPreferencesEditor : IJavaObject
+    {
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        bool Commit();
+    }
+
+    // Values live in memory for the life of the process.
+    sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public bool Contains(string key)
+        {
+            lock (values)
+                return values.ContainsKey(key);
+        }
+
+        T Get<T>(string key, T defValue)
+        {
+            lock (values)
+                return values.TryGetValue(key, out var value) ? (T)value : defValue;
+        }
+
+        public string GetString(string key, string defValue) => Get(key, defValue);
+        public int GetInt(string key, int defValue) => Get(key, defValue);
+        public long GetLong(string key, long defValue) => Get(key, defValue);
+        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
+        public ISharedPreferencesEditor Edit() => new Editor(this);
+
+        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        {
+            readonly SharedPreferences owner;
+            readonly Dictionary<string, object> changes = new Dictionary<string, object>();
+
+            public Editor(SharedPreferences owner)
+            {
+                this.owner = owner;
+            }
+
+            ISharedPreferencesEditor Put(string key, object value)
+            {
+                changes[key] = value;
+                return this;
+            }
+
+            public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
+            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
+            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
+            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
+
+            public bool Commit()
+            {
+                lock (owner.values)
+                {
+                    foreach (var change in changes)
+                    {
+                        if (change.Value == null)
+                            owner.values.Remove(change.Key);
+                        else
+                            owner.values[change.Key] = change.Value;
+                    }
+                }
+                changes.Clear();
+                return true;
+            }
+        }
+    }
+}
+
+namespace Android.Content.PM
+{
+    [Flags]
+    public enum ConfigChanges
+    {
+        Locale = 4,
+        Keyboard = 16,
+        KeyboardHidden = 32,
+        Orientation = 128,
+        ScreenLayout = 256,
+        UiMode = 512,
+        ScreenSize = 1024,
+        SmallestScreenSize = 2048,
+    }
+
+    public enum ScreenOrientation
+    {
+        Unspecified = -1,
+        Landscape = 0,
+        Portrait = 1,
+    }
+}
+
+namespace Android.Preferences
+{
+    public static class PreferenceManager
+    {
+        static readonly ISharedPreferences defaults = new SharedPreferences();
+
+        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => defaults;
+    }
+}
+
+namespace Android.Net
+{
+    public sealed class Uri : Java.Lang.Object
+    {
+        readonly string text;
+        readonly System.Uri parsed;
+
+        Uri(string text)
+        {
+            this.text = text ?? throw new ArgumentNullException(nameof(text));
+            System.Uri.TryCreate(text, UriKind.Absolute, out parsed);
+        }
+
+        public static Uri Parse(string uriString) => new Uri(uriString);
+
+        public string Scheme => parsed?.Scheme;
+        public string Host => parsed?.Host;
+        public string Path => parsed?.AbsolutePath;
+
+        public string GetQueryParameter(string key)
+        {
+            if (parsed == null)
+                return null;
+            foreach (var pair in parsed.Query.TrimStart('?').Split('&'))
+            {
+                var parts = pair.Split(new[] { '=' }, 2);
+                if (System.Uri.UnescapeDataString(parts[0]) == key)
+                    return parts.Length == 1 ? "" : System.Uri.UnescapeDataString(parts[1].Replace('+', ' '));
+            }
+            return null;
+        }
+
+        public override string ToString() => text;
+    }
+}
+
+namespace Android.OS
+{
+    public enum BuildVersionCodes
+    {
+        JellyBeanMr2 = 18,
+        Q = 29,
+    }
+
+    public static class Build
+    {
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
+        }
+    }
+
+    public static class Environment
+    {
+    }
+
+    public sealed class Bundle : Java.Lang.Object
+    {
+    }
+
+    public sealed class Parcel : Java.Lang.Object
+    {
+        Parcel(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+
+    [Flags]
+    public enum ParcelableWriteFlags
+    {
+        None = 0,
+        ReturnValue = 1,
+    }
+
+    public interface IParcelable : IJavaObject
+    {
+        int DescribeContents();
+        void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags);
+    }
+
+    public interface IParcelableCreator : IJavaObject
+    {
+    }
+}
+
+namespace Android.Text
+{
+    public interface ITextWatcher : IJavaObject
+    {
+    }
+}
+
+namespace Android.Util
+{
+    public interface IAttributeSet : IJavaObject
+    {
+    }
+}
+
+namespace Android
+{
+    public sealed class Resource
+    {
+        public sealed class Color
+        {
+            public const int Transparent = 17170445;
+        }
+    }
+}
+
+namespace Android.App
+{
+    public class Application : Context
+    {
+        static Context context;
+
+        // The first application created is the process's application context.
+        public Application()
+        {
+            Interlocked.CompareExchange(ref context, this, null);
+        }
+
+        public static Context Context
+        {
+            get
+            {
+                if (context == null)
+                    new Application();
+                return context;
+            }
+        }
+    }
+
+    public class Activity : Context
+    {
+        public Activity()
+        {
+        }
+
+        protected Activity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public Intent Intent { get; set; }
+        public bool IsFinishing { get; private set; }
+        public Android.Views.View ContentView { get; private set; }
+
+        public void SetContentView(Android.Views.View view)
+        {
+            ContentView = view;
+        }
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnStart()
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
+        {
+        }
+
+        protected virtual void OnStop()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
+        internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        internal void PerformStart() => OnStart();
+        internal void PerformResume() => OnResume();
+        internal void PerformPause() => OnPause();
+        internal void PerformStop() => OnStop();
+        internal void PerformDestroy() => OnDestroy();
+    }
+
+    // What the system uses to create an activity for an intent and drive its lifecycle.
+    public class Instrumentation
+    {
+        public Activity NewActivity(Type activityType, Intent intent)
+        {
+            var activity = (Activity)Activator.CreateInstance(activityType);
+            activity.Intent = intent;
+            return activity;
+        }
+
+        public void CallActivityOnCreate(Activity activity, Bundle icicle) => activity.PerformCreate(icicle);
+        public void CallActivityOnStart(Activity activity) => activity.PerformStart();
+        public void CallActivityOnResume(Activity activity) => activity.PerformResume();
+        public void CallActivityOnPause(Activity activity) => activity.PerformPause();
+        public void CallActivityOnStop(Activity activity) => activity.PerformStop();
+        public void CallActivityOnDestroy(Activity activity) => activity.PerformDestroy();
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public bool MainLauncher { get; set; }
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+        public string Name { get; set; }
+        public ConfigChanges ConfigurationChanges { get; set; }
+        public ScreenOrientation ScreenOrientation { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; }
+        public string[] Categories { get; set; }
+        public string DataScheme { get; set; }
+        public string DataHost { get; set; }
+        public string DataPathPrefix { get; set; }
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    public class FragmentActivity : Android.App.Activity
+    {
+        public FragmentActivity()
+        {
+        }
+
+        protected FragmentActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+    {
+        public AppCompatActivity()
+        {
+        }
+
+        protected AppCompatActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}
