@@ -8,6 +8,11 @@ namespace DashboardModels
         Client,
         Passenger,
         Company,
-        RecentlyUsed
+        RecentlyUsed,
+        // Names the app uses for the same kinds.
+        StoredAddress = Client,
+        PassengerAddress = Passenger,
+        CompanyAddress = Company,
+        RecentAddress = RecentlyUsed
     }
 }

@@ -19,5 +19,10 @@ namespace DashboardModels
         public Location Location { get; set; }
         public AddressSearchResultType Type { get; set; }
         public List<string> Tags { get; set; }
+
+        public string FullOutputAddress
+        {
+            get { return string.IsNullOrEmpty(Detail) ? Description : Detail; }
+        }
     }
 }

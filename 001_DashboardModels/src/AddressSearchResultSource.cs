@@ -8,6 +8,12 @@ namespace DashboardModels
         Google,
         PCA,
         ClientSideAddressBookEntry,
-        ClientSideAirport
+        ClientSideAirport,
+        // Names the app uses: an address book entry (Data holds the AddressBookEntry) and an
+        // airport (Data holds the Airport).
+        AddressBook = ClientSideAddressBookEntry,
+        Passenger = ClientSideAddressBookEntry,
+        AirportSearch = ClientSideAirport,
+        Airport = ClientSideAirport
     }
 }

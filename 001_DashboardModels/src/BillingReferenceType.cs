@@ -16,5 +16,8 @@ namespace DashboardModels
         Mskpaxref,
         List,
         ListSearch,
+        // Names the app uses: a short list picked from, and a long list searched.
+        List1 = List,
+        List2 = ListSearch,
     }
 }

@@ -9,6 +9,10 @@ namespace DashboardModels
         
         Apple,
         
-        Web
+        Web,
+
+        Customer,
+
+        iOS = Apple
     }
 }

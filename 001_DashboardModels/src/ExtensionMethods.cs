@@ -35,5 +35,13 @@ namespace DashboardModels
             }
             return rtn.ToString();
         }
+
+        /// <summary>
+        /// True when the pair is default, as FirstOrDefault returns when nothing matched.
+        /// </summary>
+        public static bool IsDefault<TKey, TValue>(this KeyValuePair<TKey, TValue> pair)
+        {
+            return EqualityComparer<TKey>.Default.Equals(pair.Key, default(TKey)) && EqualityComparer<TValue>.Default.Equals(pair.Value, default(TValue));
+        }
     }
 }

@@ -21,7 +21,8 @@ namespace DashboardModels
             Nameboard,
             Vehicle,
             Chauffeur,
-            ChauffeurNumber
+            ChauffeurNumber,
+            BookedFor
         }
 
         public enum OrderMode

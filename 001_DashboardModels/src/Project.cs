@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DashboardModels
 {
@@ -24,5 +25,26 @@ namespace DashboardModels
         public string BookerPhoneNumber { get; set; }
         public string BookerEmail { get; set; }
         public bool Conference { get; set; }
+        public string Colour { get; set; } // "#rrggbb"
+        public int Status { get; set; } // values of the app's ProjectStatus
+
+        private bool? isCompleted;
+
+        // Ended before today, unless set.
+        public bool IsCompleted
+        {
+            get { return isCompleted ?? EndDate.Date < DateTime.Now.Date; }
+            set { isCompleted = value; }
+        }
+
+        public string DateRangeString
+        {
+            get { return StartDate.Date == EndDate.Date ? StartDate.ToString("d MMM yyyy") : StartDate.ToString("d MMM") + " - " + EndDate.ToString("d MMM yyyy"); }
+        }
+
+        public string LocationsString
+        {
+            get { return Bookings == null ? string.Empty : string.Join(", ", Bookings.Select(b => b.Location).Where(l => !string.IsNullOrEmpty(l)).Distinct()); }
+        }
     }
 }

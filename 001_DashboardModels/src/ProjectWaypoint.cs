@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DashboardModels
 {
@@ -11,6 +12,11 @@ namespace DashboardModels
     {
         public int TransferId { get; set; }
         public List<BookingPassenger> LinkedPassengers { get; set; }
+
+        public string LinkedPassengersDescription
+        {
+            get { return LinkedPassengers == null ? null : string.Join(", ", LinkedPassengers.Select(p => (p.FirstName + " " + p.SecondName).Trim())); }
+        }
         public int SequenceNo { get; set; }
         public string Heading { get; set; }
         public string Detail { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DashboardModels
 {
@@ -24,6 +25,11 @@ namespace DashboardModels
         public bool IsPickup { get; set; }
         public Airport Airport { get; set; }
         public List<BookingPassenger> LinkedPassengers { get; set; }
+
+        public string LinkedPassengersDescription
+        {
+            get { return LinkedPassengers == null ? null : string.Join(", ", LinkedPassengers.Select(p => (p.FirstName + " " + p.SecondName).Trim())); }
+        }
         public int ReservationTransferId { get; set; }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace DashboardModels
 {
     /// <summary>
-    /// Explicit values 1300–1306. 0, the default for an unset field, is not a member.
+    /// Explicit values 1300–1316. 0, the default for an unset field, is not a member.
     /// </summary>
     public enum WaypointType
     {
@@ -11,6 +11,17 @@ namespace DashboardModels
         AsDirected = 1303,
         AsPerItinerary = 1304,
         PrivateJet = 1305,
-        TrainStation = 1306
+        TrainStation = 1306,
+        Pickup = 1307,
+        Intermediate = 1308,
+        DriverLocation = 1309,
+        AirportName = 1310,
+        // Kinds of project itinerary entry (ProjectWaypoint.Type).
+        Location = 1311,
+        Dropoff = 1312,
+        Note = 1313,
+        Warning = 1314,
+        Wait = 1315,
+        Break = 1316
     }
 }

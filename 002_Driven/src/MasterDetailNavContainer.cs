@@ -29,7 +29,7 @@ namespace Driven
             public Boolean OnlyLoggedIn { get; set; }
             public Boolean SeeProjects { get; set; }
 
-            public PageDetails(String Name, Boolean OnlyLoggedIn, Boolean SeeProjects)
+            public PageDetails(String Name, Boolean OnlyLoggedIn = false, Boolean SeeProjects = false)
             {
                 this.Name = Name;
                 this.OnlyLoggedIn = OnlyLoggedIn;
@@ -273,12 +273,12 @@ namespace Driven
         /// Builds a popup page without a NavigationPage wrapper. The view type comes from
         /// PageModelMapper, and Init runs before CurrentPage is set.
         /// </summary>
-        public Page ResolvePageModelForPopup<T>(object init = null) where T : FreshBasePageModel
+        public PopupPage ResolvePageModelForPopup<T>(object init = null) where T : FreshBasePageModel
         {
             PageModelMapper pageModelMapper = new PageModelMapper();
             var model = (FreshBasePageModel)FreshIOC.Container.Resolve<T>();
             var typeName = pageModelMapper.GetPageTypeName(model.GetType());
-            var page = (Page)Activator.CreateInstance(Type.GetType(typeName));
+            var page = (PopupPage)Activator.CreateInstance(Type.GetType(typeName));
 
             model.Init(init);
             model.CurrentPage = page;

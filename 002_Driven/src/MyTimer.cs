@@ -11,7 +11,7 @@ namespace Driven
         private readonly bool autoReset;
         private CancellationTokenSource cancellation;
 
-        public MyTimer(TimeSpan timespan, Action callback, bool autoReset)
+        public MyTimer(TimeSpan timespan, Action callback, bool autoReset = false)
         {
             this.timespan = timespan;
             this.callback = callback;

@@ -25,7 +25,7 @@ namespace Driven.ApiClient
         /// <summary>
         /// The id is read together with the source from which the search result came.
         /// </summary>
-        Task<Address> Get(IAuth authService, AddressSearchResultSource source, string id);
+        Task<DashboardModels.Address> Get(IAuth authService, AddressSearchResultSource source, string id);
 
         Task<List<Airport>> GetAirports(IAuth authService);
 
@@ -33,7 +33,7 @@ namespace Driven.ApiClient
 
         Task<List<AddressBookEntry>> Forget(IAuth authService, ForgetAddressRequest forgetAddressRequest);
 
-        Task<Address> ReverseGeocode(IAuth authService, Location location);
+        Task<DashboardModels.Address> ReverseGeocode(IAuth authService, Location location);
 
         Task<List<Route>> GetRoutes(IAuth authService, List<Waypoint> waypoints);
     }

@@ -2,10 +2,11 @@ using System;
 using System.Globalization;
 using Driven.Models;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Driven.Converters
 {
-    public class ProjectStatusToColourConverter : IValueConverter
+    public class ProjectStatusToColourConverter : IValueConverter, IMarkupExtension
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -24,6 +25,11 @@ namespace Driven.Converters
                 default:
                     return "#eeeeee";
             }
+        }
+
+        public object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return this;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -1,12 +1,13 @@
 using System;
 using System.Globalization;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 using Driven.Models;
 
 namespace Driven.Converters
 {
-    public class SelectedPassengerConverter : IValueConverter
+    public class SelectedPassengerConverter : IValueConverter, IMarkupExtension
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -15,6 +16,11 @@ namespace Driven.Converters
             FullClientProfile profile = (FullClientProfile)value;
             if (profile?.SelectedPassengerHashcode == null) return null;
             return profile.GetSelectedPassenger().FirstInitialFullName;
+        }
+
+        public object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return this;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -6,6 +6,8 @@ namespace Driven.Models
     /// </summary>
     public enum PaymentOptionSelection
 	{
+		None = 0,
+
 		BusinessCard = 1500,
 		PersonalCard,
 		PaxBusinessCard,

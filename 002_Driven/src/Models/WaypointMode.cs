@@ -12,5 +12,6 @@ namespace Driven.Models
         Flight = 3,
         PrivateFlight = 4,
         Text = 5,
+        Projected = 6,
     }
 }

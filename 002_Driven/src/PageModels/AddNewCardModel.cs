@@ -226,7 +226,7 @@ namespace Driven.PageModels
         /// </summary>
         public async void IsAppearing()
         {
-            ProfileResponse pr = await profileService.GetProfile(false);
+            ClientProfile pr = await profileService.GetProfile(false);
 
             if (pr.UseStripeSetupIntentAPI)
             {
@@ -237,7 +237,7 @@ namespace Driven.PageModels
                     Test = ApiConfiguration.StripeTestMode,
                 };
 
-                StartSetupIntentResponse response = await profileService.StartSetupIntent(sso);
+                SetupIntentResponse response = await profileService.StartSetupIntent(sso);
                 clientSecret = response.ClientSecret;
             }
         }

@@ -71,6 +71,13 @@ namespace Driven.PageModels
 
         public ICommand UseCurrentLocationCommand { get; protected set; }
 
+        // The carousel views: nearby results (AddressSearchResult), then the client's and the
+        // passenger's address books (AddressBookEntry).
+        public ICommand RecentLocationSelectedCommand => this.SearchResultSelectedCommand;
+        public ICommand MyAddressSelectedCommand => this.AddressBookEntrySelectedCommand;
+        public ICommand OtherAddressSelectedCommand => this.AddressBookEntrySelectedCommand;
+        public ICommand DeleteAddressCommand => this.ForgetAddressCommand;
+
         /// <summary>
         /// Raised exactly once per selection, just before the popup closes. Subscribers receive a
         /// waypoint whose SequenceNo is the booking sequence number passed to Init.
@@ -442,7 +449,7 @@ namespace Driven.PageModels
                     };
                     break;
                 default:
-                    Address saddress = null;
+                    DashboardModels.Address saddress = null;
                     this.SearchIsBusy = true;
                     // The connectivity check returns early without raising UpdateWaypoint, so the
                     // popup stays open and the user can retry.

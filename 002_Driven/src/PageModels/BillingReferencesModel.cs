@@ -1,6 +1,4 @@
-using DashboardApiSdk.ConstantHelpers;
 using DashboardModels;
-using Driven.Extensions;
 using Driven.Models;
 using Driven.ResX;
 using Driven.Service;
@@ -434,7 +432,7 @@ namespace Driven.PageModels
 
             // The personal option applies only to payment options that require a sundry. Any other
             // option forces a business booking with references shown.
-            if(initData.Booking.ClientContactPaymentOption == (int)PaymentOptions.RequiresSundryNoNumber || initData.Booking.ClientContactPaymentOption == (int)PaymentOptions.RequiresSundryWithNumber)
+            if((int)initData.Booking.ClientContactPaymentOption == (int)PaymentOptions.RequiresSundryNoNumber || (int)initData.Booking.ClientContactPaymentOption == (int)PaymentOptions.RequiresSundryWithNumber)
             {
                 bool showPersonalBookingOption = true;
 

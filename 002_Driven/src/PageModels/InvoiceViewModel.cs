@@ -5,7 +5,7 @@ using Driven.ResX;
 using FreshMvvm;
 using Xamarin.Forms;
 using DashboardModels;
-using Driven.Service.Booking;
+using static Driven.Service.Booking;
 
 namespace Driven.PageModels
 {

@@ -5,7 +5,7 @@ using DashboardModels;
 using Rg.Plugins.Popup.Services;
 using FreshMvvm;
 using Driven.Service;
-using MasterDetailNavContainer;
+using static Driven.MasterDetailNavContainer;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using Driven.ResX;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows.Input;
 using Driven.Views;
 using Xamarin.Forms;
-using Driven.Utilities;
 
 namespace Driven.PageModels
 {

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Driven.Models;
-using Driven.Models.Group;
-using Driven.Continuation;
 using Driven.Controls;
 using Driven.Service;
-using Driven.Storage;
 using FreshMvvm;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Driven.Controls.Popup;
 using DashboardModels;
 
 
@@ -236,7 +232,7 @@ namespace Driven.PageModels
                     BookingId = Booking.ReservationId,
                     Code = Booking.UniqueCode,
                     RequestMaxTimeMinutes = 5,
-                    Store = TrackingConfiguration.StoreType.BrileNix,
+                    Store = (int)TrackingConfiguration.StoreType.BrileNix,
                     Booking = model
                 });
 

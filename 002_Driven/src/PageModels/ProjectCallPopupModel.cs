@@ -12,8 +12,8 @@ namespace Driven.PageModels
     /// </summary>
     public class ProjectCallPopupModel : FreshBasePageModel
     {
-        Models.ProjectBooking projectBooking;
-        public Models.ProjectBooking ProjectBooking
+        DashboardModels.ProjectBooking projectBooking;
+        public DashboardModels.ProjectBooking ProjectBooking
         {
             get => projectBooking;
             set
@@ -76,7 +76,7 @@ namespace Driven.PageModels
 
             // Any payload that is not a ProjectBooking leaves ProjectBooking null. The call
             // commands above would then fail on dereference.
-            ProjectBooking = initData as ProjectBooking;
+            ProjectBooking = initData as DashboardModels.ProjectBooking;
             base.Init(initData);
         }
     }

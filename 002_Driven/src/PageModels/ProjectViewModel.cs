@@ -1,4 +1,5 @@
 using Driven.Behaviours;
+using DashboardModels;
 using Driven.Models;
 using Driven.Service;
 using FreshMvvm;

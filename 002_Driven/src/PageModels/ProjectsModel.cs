@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using DashboardModels;
 using Driven.Models;
 using Driven.Service;
 using FreshMvvm;

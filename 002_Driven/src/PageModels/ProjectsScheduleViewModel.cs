@@ -1,3 +1,4 @@
+using DashboardModels;
 using Driven.Models;
 using Driven.Service;
 using FreshMvvm;
@@ -299,7 +300,7 @@ namespace Driven.PageModels
                         IsDayOfWeekVisible = isDayOfWeekVisible,
                         IsAnotherBroker = project.IsMe == false,
                         IsToday = DateTime.Now.Date == date.Date,
-                        Status = project.Status
+                        Status = (ProjectStatus)project.Status
                     };
 
                     // Keeps the first project found for today as the scroll target.

@@ -1,3 +1,4 @@
+using DashboardModels;
 using Driven.Models;
 using Driven.Service;
 using FreshMvvm;

@@ -24,8 +24,11 @@ namespace Driven.PageModels
         public bool IsBusy
         {
             get { return isBusy; }
-            set { isBusy = value; RaisePropertyChanged(nameof(IsBusy)); }
+            set { isBusy = value; RaisePropertyChanged(nameof(IsBusy)); RaisePropertyChanged(nameof(HasSubmitted)); }
         }
+
+        // The form is hidden while a reset is being submitted.
+        public bool HasSubmitted => isBusy;
 
         public string EmailAddress
         {

@@ -1,4 +1,5 @@
 using DashboardModels;
+using Booking = DashboardModels.Booking;
 using Driven.ResX;
 using Driven.Service;
 using Driven.Models;

@@ -4,22 +4,11 @@ using Plugin.CrossPlatformTintedImage.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Driven.Converters;
-using Driven.HttpClients;
-using Driven.Dependency;
 
 namespace Driven.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddressPage : PopupPage
     {
-        public AddressPage()
-        {
-            InitializeComponent();
-            // DataTemplate calls this factory once per cell it needs, so each row gets its own
-            // layout, icon and label rather than sharing view instances.
-            SearchListView.ItemTemplate = new DataTemplate(CreateSearchResultCell);
-        }
-
         private object CreateSearchResultCell()
         {
             var layout = new StackLayout

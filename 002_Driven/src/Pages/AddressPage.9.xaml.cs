@@ -10,18 +10,8 @@ using Plugin.Connectivity;
 
 namespace Driven.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddressPage : PopupPage
     {
-        public AddressPage()
-        {
-            InitializeComponent();
-
-            // A fresh cell is built for each row the list realises, so resources are looked up per
-            // cell.
-            listView.ItemTemplate = new DataTemplate(() => CreateAddressBookEntryCell());
-        }
-
         private ViewCell CreateAddressBookEntryCell()
         {
             var cell = new ViewCell();

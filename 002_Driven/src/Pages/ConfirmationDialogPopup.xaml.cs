@@ -1,8 +1,5 @@
-using BravoRio.Driver.DashboardAPI.Client;
-using Driven.Classes;
 using Driven.Controls;
 using Driven.PageModels;
-using Driven.Services.Acquire;
 using Driven.Views;
 using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Enums;

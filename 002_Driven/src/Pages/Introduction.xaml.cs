@@ -1,6 +1,3 @@
-using Driven.DependencyServices;
-using Driven.Helpers;
-using Driven.Utilities.ConnectivityServices;
 using FreshMvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

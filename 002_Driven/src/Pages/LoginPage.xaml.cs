@@ -1,4 +1,3 @@
-using Driven.Helpers;
 using Driven.PageModels;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;

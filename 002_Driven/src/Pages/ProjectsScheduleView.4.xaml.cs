@@ -5,7 +5,6 @@ namespace Driven.Pages
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProjectsScheduleView : ContentPage
     {
         /// <summary>

@@ -16,6 +16,9 @@ namespace Driven.Pages
         public ProjectsScheduleView()
         {
             InitializeComponent();
+            // The month headers and rows are built in code (ProjectsScheduleView.3/.4).
+            ScheduleView.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
+            ScheduleView.ItemTemplate = new DataTemplate(CreateScheduleItemCell);
         }
 
         protected override void OnAppearing()

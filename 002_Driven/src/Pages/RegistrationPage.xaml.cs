@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 namespace Driven.Pages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Pages\\RegistrationPage.xaml")]
     public partial class RegistrationPage : Rg.Plugins.Popup.Pages.PopupPage
     {
         RegistrationPageModel viewModel;        

@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Driven.Pages
 {
-    [XamlFilePath("Pages\\TrackingPage.xaml")]
     public partial class TrackingPage : ContentPage
     {
         public TrackingPage()
@@ -50,7 +49,7 @@ namespace Driven.Pages
             // list keeps the position set at construction.
             if (model.MapBoundsPositions != null && model.MapBoundsPositions.Count > 0)
             {
-                map.InitialCameraUpdate = CameraUpdateFactory.NewBounds(Bounds.FromPositions(model.MapBoundsPositions), 100);
+                map.InitialCameraUpdate = CameraUpdateFactory.NewBounds(Xamarin.Forms.GoogleMaps.Bounds.FromPositions(model.MapBoundsPositions), 100);
             }
         }
 

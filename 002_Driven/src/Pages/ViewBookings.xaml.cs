@@ -16,6 +16,8 @@ namespace Driven.Pages
             base.OnAppearing();
             // Runs on every appearance, after the base handler, not once in the constructor.
             this.SetPaddingAllowForStatusBar();
+            // The list of the tab showing is loaded on every appearance.
+            (BindingContext as ViewBookingsModel)?.PositionSelectedCommand.Execute(null);
         }
     }
 }

@@ -19,6 +19,8 @@ namespace Driven.Pages
             base.OnAppearing();
 
             var viewModel = (VoucherPopupModel)BindingContext;
+            viewModel.IsAppearing();
+            viewModel.SetPage(this);
         }
 
         /// <summary>

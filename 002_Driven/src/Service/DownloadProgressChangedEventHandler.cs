@@ -1,4 +1,4 @@
-using Booking;
+using static Driven.Service.Booking;
 
 namespace Driven.Service {
     /// <summary>

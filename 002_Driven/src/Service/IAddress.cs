@@ -36,11 +36,11 @@ namespace Driven.Service
         /// <summary>
         /// The id only has meaning together with the source that produced it.
         /// </summary>
-        Task<Address> Get(DashboardModels.AddressSearchResultSource source, string id);
+        Task<DashboardModels.Address> Get(DashboardModels.AddressSearchResultSource source, string id);
 
         Task<List<Airport>> GetAirports();
 
-        Task<Address> ReverseGeocode(Location location);
+        Task<DashboardModels.Address> ReverseGeocode(Location location);
 
         Task<List<Models.Route>> GetRoutes(List<Waypoint> waypoints);
 

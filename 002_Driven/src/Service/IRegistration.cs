@@ -8,17 +8,17 @@ namespace Driven.Service
     /// </summary>
     public interface IRegistration
     {
-        Task<Registration.Response> GuestStart(Registration.GuestStart guestStart);
+        Task<DashboardModels.Registration.Response> GuestStart(DashboardModels.Registration.GuestStart guestStart);
 
-        Task<Registration.Response> GuestVerifySms(Registration.GuestVerifySms guestVerifySms);
+        Task<DashboardModels.Registration.Response> GuestVerifySms(DashboardModels.Registration.GuestVerifySms guestVerifySms);
 
-        Task<Registration.Response> GuestComplete(Registration.GuestComplete guestComplete);
+        Task<DashboardModels.Registration.Response> GuestComplete(DashboardModels.Registration.GuestComplete guestComplete);
 
         /// <summary>
         /// Corporate registration verifies the account before CorporateComplete.
         /// </summary>
-        Task<Registration.CorporateVerifyResponse> CorporateVerifyAccount(Registration.CorporateVerifyAccount corporateVerifyAccount);
+        Task<DashboardModels.Registration.CorporateVerifyResponse> CorporateVerifyAccount(DashboardModels.Registration.CorporateVerifyAccount corporateVerifyAccount);
 
-        Task<Registration.Response> CorporateComplete(Registration.CorporateComplete corporateComplete);
+        Task<DashboardModels.Registration.Response> CorporateComplete(DashboardModels.Registration.CorporateComplete corporateComplete);
     }
 }

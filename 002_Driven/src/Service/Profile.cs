@@ -3,7 +3,6 @@ namespace Driven.Service
     using DashboardModels;
     using Driven.ApiClient;
     using Driven.Models;
-    using Driven.Persistence;
     using Driven.Platform;
     using global::Driven.ApiClient;
     using Plugin.DeviceInfo;

@@ -3,7 +3,6 @@ using System.Windows.Input;
 
 using Xamarin.Forms;
 
-using Driven.Behaviors;
 using Driven.Service;
 using Driven.Models;
 using Xamarin.Forms.GoogleMaps;

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace Driven.Controls
+{
+    /// <summary>
+    /// ViewCell whose platform renderer drops the list's selection highlight.
+    /// </summary>
+    public class CustomViewCell : ViewCell
+    {
+    }
+}
