@@ -58,7 +58,7 @@ namespace Driven.PageModels
             try
             {
                 var client = new HttpClient();
-                var response = await client.GetAsync("https://www.chauffeurservice.example/pages/terms-and-conditions");
+                var response = await client.GetAsync(ApiConfiguration.TermsUrl);
 
                 var str = string.Empty;
                 // Only a 200 response updates the page; any other status leaves WebViewSource
@@ -106,7 +106,7 @@ namespace Driven.PageModels
                     this.WebViewSource = new HtmlWebViewSource()
                     {
                         Html = str,
-                        BaseUrl = "https://www.chauffeurservice.example/"
+                        BaseUrl = ApiConfiguration.BaseUrl + "/"
                     };
                 }
             }

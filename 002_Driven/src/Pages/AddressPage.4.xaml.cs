@@ -160,7 +160,7 @@ namespace Driven.Pages
             currentLocationHeader.Children.Add(currentLocationTextLayout);
             resultsList.Header = currentLocationHeader;
 
-            resultsList.ItemTemplate = new DataTemplate(LoadSearchResultTemplate);
+            resultsList.ItemTemplate = new DataTemplate(new TemplateLoaders.SearchResultCellTemplate { root = this }.LoadDataTemplate);
 
             grid.Children.Add(resultsList);
 
