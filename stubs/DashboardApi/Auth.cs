@@ -32,7 +32,7 @@ namespace DashboardApi
         // "auth" is the access token, "refresh" the refresh token; the claim "use" tells them apart.
         public static string Encode(Session session, string use, int minutes)
         {
-            return JwtBuilder.Create()
+            return new JwtBuilder()
                 .WithAlgorithm(new HMACSHA256Algorithm())
                 .WithSecret(secret)
                 .AddClaim("iat", DateTimeOffset.UtcNow.ToUnixTimeSeconds())
@@ -61,7 +61,7 @@ namespace DashboardApi
             }
             try
             {
-                var claims = JwtBuilder.Create()
+                var claims = new JwtBuilder()
                     .WithAlgorithm(new HMACSHA256Algorithm())
                     .WithSecret(secret)
                     .MustVerifySignature()
