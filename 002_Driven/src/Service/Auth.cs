@@ -87,7 +87,6 @@ namespace Driven.Service
             {
                 var decoded = new JwtBuilder()
                     .WithAlgorithm(new HMACSHA256Algorithm()) // symmetric
-                    .DoNotVerifySignature() // the app holds no key; the server checks the token
                     .Decode<IDictionary<string, object>>(AuthResponse.Auth);
                 // The "data" claim holds the session as a JSON string. The field is assigned
                 // directly, so no PropertyChanged is raised here.
@@ -124,7 +123,6 @@ namespace Driven.Service
             {
                 var decoded = new JwtBuilder()
                     .WithAlgorithm(new HMACSHA256Algorithm()) // symmetric
-                    .DoNotVerifySignature() // the app holds no key; the server checks the token
                     .Decode<IDictionary<string, object>>(AuthResponse.Auth);
                 session = JsonConvert.DeserializeObject<Session>((string)decoded["data"]);
 

@@ -2,20 +2,14 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using FreshMvvm;
-using Driven.Helpers;
-using Driven.Classes;
 using Driven.Controls;
 
-using DashboardModels.Addresses;
 using DashboardModels;
 
 using Driven.ViewModels;
 using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
-using Driven.ViewModels.Popups;
 using Driven.Models;
-using Driven.ViewModels.Calendar;
-using Driven.Views.Jobs.Finances.Popups;
 
 namespace Driven.Views {
 	[XamlCompilation(XamlCompilationOptions.Compile)]	

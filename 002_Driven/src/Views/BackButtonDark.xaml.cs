@@ -3,9 +3,7 @@ using Xamarin.Forms.Xaml;
 
 using FreshMvvm;
 using Driven.Controls;
-using Driven.Helpers;
 
-using DashboardModels.Addresses;
 using DashboardModels;
 using Plugin.CrossPlatformTintedImage.Abstractions;
 
