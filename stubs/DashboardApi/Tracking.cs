@@ -122,8 +122,8 @@ namespace DashboardApi
 
         public static void Map(WebApplication app, State state)
         {
-            app.MapGet("/tracking/sse/{minutes:int}/{bookingId:int}/{store}/{code}", (HttpContext context, int minutes, int bookingId, string code) => ServerSentEvents(context, state, minutes, bookingId, code));
-            app.Map("/tracking/ws/{bookingId:int}/{store}/{code}", (HttpContext context, int bookingId, string code) => WebSocketFeed(context, state, bookingId, code));
+            app.MapGet("/tracking/sse", (HttpContext context, int max, int id, string code) => ServerSentEvents(context, state, max, id, code));
+            app.Map("/tracking/ws", (HttpContext context, int id, string code) => WebSocketFeed(context, state, id, code));
             app.MapGet("/driver/photo/{id}", () => Results.Bytes(BlankPng, "image/png"));
             app.MapGet("/pages/terms-and-conditions", () => Results.Content(TermsHtml, "text/html; charset=utf-8"));
         }
