@@ -505,7 +505,7 @@ namespace Driven.PageModels
                 pickup.Type = WaypointType.Text;
             }
             SetWaypoint(pickup);
-            if (sequenceNo == 1 && address != null)
+            if (sequenceNo == 1)
             {
                 Waypoints[0].Mode = WaypointMode.CurrentLocation;
             }
