@@ -320,6 +320,7 @@ namespace Android.App
 
         public Intent Intent { get; set; }
         public bool IsFinishing { get; private set; }
+        public Android.Views.Window Window { get; } = new Android.Views.Window();
         public Android.Views.View ContentView { get; private set; }
 
         public void SetContentView(Android.Views.View view)

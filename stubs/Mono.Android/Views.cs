@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (the Android runtime API): Android.Graphics, Views, Widget and Webkit; views keep their state and children, nothing is drawn.
+// Stand-in for Mono.Android (the Android runtime API): Android.Graphics, Views, Widget and Webkit; views keep their state and children, windows their flags, nothing is drawn.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -177,6 +177,22 @@ namespace Android.Views
         None = 0,
         Software = 1,
         Hardware = 2,
+    }
+
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        Secure = 8192,
+    }
+
+    // The activity's window; its flags are kept (FLAG_SECURE keeps the screen out of screenshots and the recents list).
+    public class Window : Java.Lang.Object
+    {
+        public WindowManagerFlags Flags { get; private set; }
+
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
     }
 
     public class View : Java.Lang.Object

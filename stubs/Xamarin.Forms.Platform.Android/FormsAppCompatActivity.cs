@@ -110,16 +110,29 @@ namespace Xamarin.Forms.Platform.Android
         // The dialog is answered on a later turn of the main looper, as a tap would be.
         void OnAlert(Page sender, AlertArguments arguments)
         {
+            if (!IsShownHere(sender))
+                return;
             Keep(alerts, arguments);
             Console.WriteLine($"[alert] {arguments.Title}: {arguments.Message}");
-            handler.Post(() => arguments.SetResult(arguments.Accept != null && (AlertAnswerer?.Invoke(arguments) ?? false)));
+            handler.Post(() => arguments.Result.TrySetResult(arguments.Accept != null && (AlertAnswerer?.Invoke(arguments) ?? false)));
         }
 
         void OnActionSheet(Page sender, ActionSheetArguments arguments)
         {
+            if (!IsShownHere(sender))
+                return;
             Keep(actionSheets, arguments);
             Console.WriteLine($"[action sheet] {arguments.Title}: {string.Join(", ", arguments.Buttons ?? Enumerable.Empty<string>())}");
-            handler.Post(() => arguments.SetResult(ActionSheetAnswerer == null ? arguments.Cancel : ActionSheetAnswerer(arguments)));
+            handler.Post(() => arguments.Result.TrySetResult(ActionSheetAnswerer == null ? arguments.Cancel : ActionSheetAnswerer(arguments)));
+        }
+
+        // A page of another activity's application is not shown here.
+        bool IsShownHere(Page page)
+        {
+            Element element = page;
+            while (element != null && !(element is Application))
+                element = element.Parent;
+            return application != null && (element == null || element == application);
         }
 
         static void Keep<T>(List<T> list, T item)
