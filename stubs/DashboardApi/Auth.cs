@@ -38,6 +38,7 @@ namespace DashboardApi
                 .AddClaim("iat", DateTimeOffset.UtcNow.ToUnixTimeSeconds())
                 .AddClaim("exp", DateTimeOffset.UtcNow.AddMinutes(minutes).ToUnixTimeSeconds())
                 .AddClaim("use", use)
+                .AddClaim("jti", Guid.NewGuid().ToString("N"))
                 .AddClaim("data", JsonConvert.SerializeObject(session))
                 .Encode();
         }

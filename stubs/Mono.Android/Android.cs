@@ -76,6 +76,7 @@ namespace Android.Content
         ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor Clear();
         bool Commit();
     }
 
@@ -112,6 +113,15 @@ namespace Android.Content
                 this.owner = owner;
             }
 
+            bool clear;
+
+            // As on Android, Commit applies the clear before the puts made with it.
+            public ISharedPreferencesEditor Clear()
+            {
+                clear = true;
+                return this;
+            }
+
             ISharedPreferencesEditor Put(string key, object value)
             {
                 changes[key] = value;
@@ -127,6 +137,8 @@ namespace Android.Content
             {
                 lock (owner.values)
                 {
+                    if (clear)
+                        owner.values.Clear();
                     foreach (var change in changes)
                     {
                         if (change.Value == null)
@@ -136,6 +148,7 @@ namespace Android.Content
                     }
                 }
                 changes.Clear();
+                clear = false;
                 return true;
             }
         }

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Preferences;
+using DashboardApi;
+using Driven.Droid;
+using Driven.Service;
+using Xamarin.Forms.Platform.Android;
+
+namespace Driven.Tests
+{
+    /// <summary>
+    /// Does what the Android host does for a test: one main thread running the looper for the whole
+    /// run, the server stand-in on a free port, and the MainLauncher activity started with an
+    /// optional intent URI on a device whose app data is fresh unless kept.
+    /// </summary>
+    public sealed class AppHost : IDisposable
+    {
+        private static readonly Handler main;
+
+        static AppHost()
+        {
+            new Android.App.Application();
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                Looper.PrepareMainLooper();
+                ready.Set();
+                while (true)
+                {
+                    try { Looper.Loop(); }
+                    catch (Exception ex) { Console.WriteLine("[main thread] " + ex); }
+                }
+            }) { IsBackground = true, Name = "main" };
+            thread.Start();
+            ready.Wait();
+            main = new Handler(Looper.MainLooper);
+        }
+
+        public RunningServer Server { get; }
+        public Activity Activity { get; private set; }
+        private readonly Instrumentation instrumentation = new Instrumentation();
+
+        private AppHost(RunningServer server)
+        {
+            Server = server;
+        }
+
+        /// <summary>
+        /// Starts the server and the app. A fresh install clears the app's preferences and data
+        /// folder; otherwise what an earlier start stored is kept.
+        /// </summary>
+        public static AppHost Start(string uri = null, bool freshInstall = true, RunningServer server = null)
+        {
+            server = server ?? DashboardApi.Server.Start(0);
+            ApiConfiguration.BaseUrl = server.BaseUrl.TrimEnd('/');
+            Xamarin.Essentials.VersionTracking.CurrentVersion = server.State.Settings.LatestVersion;
+            FormsAppCompatActivity.ClearDialogs();
+            if (freshInstall)
+            {
+                string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
+                Xamarin.Auth.AccountStore.DataFolder = data;
+                CacheStorage.AppDataFolder = data;
+                PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().Clear().Commit();
+            }
+
+            var host = new AppHost(server);
+            var intent = uri == null ? new Intent(Intent.ActionMain) : new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri));
+            host.OnMain(() =>
+            {
+                host.Activity = host.instrumentation.NewActivity(typeof(MainActivity), intent);
+                host.instrumentation.CallActivityOnCreate(host.Activity, null);
+                host.instrumentation.CallActivityOnStart(host.Activity);
+                host.instrumentation.CallActivityOnResume(host.Activity);
+            });
+            return host;
+        }
+
+        /// <summary>Stores a preference as the app would have on an earlier run.</summary>
+        public static void StoreSetting(string name, bool value)
+        {
+            PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().PutBoolean(name, value).Commit();
+        }
+
+        public T OnMain<T>(Func<T> func)
+        {
+            var done = new TaskCompletionSource<T>();
+            main.Post(() =>
+            {
+                try { done.SetResult(func()); }
+                catch (Exception ex) { done.SetException(ex); }
+            });
+            if (!done.Task.Wait(TimeSpan.FromSeconds(20)))
+            {
+                throw new TimeoutException("The main thread did not answer");
+            }
+            return done.Task.Result;
+        }
+
+        public void OnMain(Action action) => OnMain(() => { action(); return true; });
+
+        /// <summary>Waits, checking on the main thread, until the condition holds.</summary>
+        public void WaitUntil(Func<bool> condition, string what, int seconds = 20)
+        {
+            var end = DateTime.UtcNow.AddSeconds(seconds);
+            while (!OnMain(condition))
+            {
+                if (DateTime.UtcNow > end)
+                {
+                    throw new TimeoutException("Timed out waiting until " + what);
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            OnMain(() =>
+            {
+                instrumentation.CallActivityOnPause(Activity);
+                instrumentation.CallActivityOnStop(Activity);
+            });
+            Server.Dispose();
+        }
+    }
+}
