@@ -153,6 +153,15 @@ namespace Java.Lang
         {
         }
     }
+
+    public sealed class Integer : Object
+    {
+        Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public int IntValue() => throw JNIEnv.NoVm("Integer.intValue");
+    }
 }
 
 namespace Java.Util

@@ -39,5 +39,10 @@ namespace Driven.Service
         public static string TermsUrl => BaseUrl + "/pages/terms-and-conditions";
 
         public static bool StripeTestMode { get; set; } = true;
+
+        /// <summary>
+        /// The card processor's publishable key, from the environment variable DRIVEN_STRIPE_KEY.
+        /// </summary>
+        public static string StripePublishableKey { get; set; } = Environment.GetEnvironmentVariable("DRIVEN_STRIPE_KEY");
     }
 }

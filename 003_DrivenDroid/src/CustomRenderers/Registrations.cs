@@ -14,6 +14,7 @@ using Xamarin.Forms.Platform.Android;
 [assembly: ExportRenderer(typeof(Driven.Controls.ListView), typeof(Driven.Droid.CustomRenderers.ListViewRenderer))]
 [assembly: ExportRenderer(typeof(PdfView), typeof(PdfViewRenderer))]
 [assembly: ExportRenderer(typeof(GradientBoxView), typeof(GradientBoxViewRenderer))]
+[assembly: ExportRenderer(typeof(StripeCardInputWidget), typeof(StripeCardInputWidgetRenderer))]
 
 // Resolved by a RoutingEffect as "Driven.ShadowEffect".
 [assembly: ResolutionGroupName("Driven")]

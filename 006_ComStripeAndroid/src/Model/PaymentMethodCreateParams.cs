@@ -28,6 +28,17 @@ namespace Com.Stripe.Android.Model {
 		{
 		}
 
+		[global::Android.Runtime.Register ("create", "(Lcom/stripe/android/model/PaymentMethodCreateParams$Card;Lcom/stripe/android/model/PaymentMethod$BillingDetails;)Lcom/stripe/android/model/PaymentMethodCreateParams;", "")]
+		public static unsafe PaymentMethodCreateParams Create (Card card, global::Com.Stripe.Android.Model.PaymentMethod.BillingDetails billingDetails)
+		{
+			const string __id = "create.(Lcom/stripe/android/model/PaymentMethodCreateParams$Card;Lcom/stripe/android/model/PaymentMethod$BillingDetails;)Lcom/stripe/android/model/PaymentMethodCreateParams;";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((card == null) ? IntPtr.Zero : ((global::Java.Lang.Object) card).Handle);
+			__args [1] = new JniArgumentValue ((billingDetails == null) ? IntPtr.Zero : ((global::Java.Lang.Object) billingDetails).Handle);
+			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			return global::Java.Lang.Object.GetObject<PaymentMethodCreateParams> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
 		[global::Android.Runtime.Register ("com/stripe/android/model/PaymentMethodCreateParams$Card", DoNotGenerateAcw=true)]
 		public sealed class Card : global::Java.Lang.Object {
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/stripe/android/model/PaymentMethodCreateParams$Card", typeof (Card));
