@@ -270,12 +270,12 @@ namespace Driven.Tests
                 host.OnMain(() => projects.SearchButtonCommand.Execute(null));
                 host.WaitUntil(() => Top<ProjectsSearchModel>() != null, "the search opens");
                 var search = host.OnMain(() => Top<ProjectsSearchModel>());
-                Func<string, string[]> find = text =>
+                // The list loaded above is cached, so each search answers at once.
+                Func<string, string[]> find = text => host.OnMain(() =>
                 {
-                    host.OnMain(() => search.SearchText = text);
-                    System.Threading.Thread.Sleep(300);
-                    return host.OnMain(() => search.Projects.Select(p => p.ProjectName).ToArray());
-                };
+                    search.SearchText = text;
+                    return search.Projects.Select(p => p.ProjectName).ToArray();
+                });
                 Assert.Equal(new[] { "Winter Conference" }, find("WINTER"));
                 Assert.Equal(new[] { "Spring Gala" }, find("edinburgh"));
                 Assert.Equal(new[] { "Winter Conference" }, find("maria"));
