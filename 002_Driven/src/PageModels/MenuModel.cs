@@ -152,6 +152,16 @@ namespace Driven.PageModels
                     PopulateMenuList(false, false);
                 }
             });
+
+            //A login inside the app (login, registration, password reset) shows its profile here;
+            //the start-up sign-in and the logout update the menu themselves
+            App.RefreshedClientProfile += async (sender, e) =>
+            {
+                if (sender != this && !(sender is App) && CredentialStorage.CheckForStoredLogin() != null)
+                {
+                    UpdateProfileData(await profileService.GetProfile(), true, authService.Session?.CanSeeProjects == true);
+                }
+            };
         }
 
         /// <summary>
@@ -183,6 +193,12 @@ namespace Driven.PageModels
 
             foreach (var pageDetail in pageDetails)
             {
+                //Project pages only for those who can see projects
+                if (pageDetail.SeeProjects && !canSeeProjects)
+                {
+                    continue;
+                }
+
                 //If we are logged in, only return the pages with the LoggedIn flag set
                 if (pageDetail.OnlyLoggedIn && loggedIn)
                 {

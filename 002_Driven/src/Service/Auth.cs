@@ -72,19 +72,21 @@ namespace Driven.Service
         public async Task<AuthResponse> Do(AuthRequest authRequest)
         {
             Logger.Add("Getting authenticated session", LogLevel.Debug);
+            AuthResponse response = null;
             try
             {
-                // Exceptions are logged, not rethrown. If the call throws, AuthResponse keeps its
-                // earlier value, and that value is checked and returned.
-                AuthResponse = await authClient.Auth(authRequest, this);
+                // Exceptions are logged, not rethrown, and null is returned. Only a successful
+                // login replaces AuthResponse, so a refused one keeps the session in use.
+                response = await authClient.Auth(authRequest, this);
             }
             catch (Exception ex)
             {
                 Logger.AddException(ex, LogLevel.Error);
             }
 
-            if (AuthResponse != null && AuthResponse.Success)
+            if (response != null && response.Success)
             {
+                AuthResponse = response;
                 var decoded = new JwtBuilder()
                     .WithAlgorithm(new HMACSHA256Algorithm()) // symmetric
                     .Decode<IDictionary<string, object>>(AuthResponse.Auth);
@@ -102,7 +104,7 @@ namespace Driven.Service
                 }).ContinueWith((e) => { Logger.AddException(e.Exception, LogLevel.Error); }, TaskContinuationOptions.OnlyOnFaulted);
             }
             
-            return AuthResponse;
+            return response;
         }
 
 

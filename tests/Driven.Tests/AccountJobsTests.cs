@@ -1,0 +1,336 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DashboardApi;
+using Driven.PageModels;
+using Driven.ResX;
+using Driven.Service;
+using FreshMvvm;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace Driven.Tests
+{
+    /// <summary>
+    /// The account, menu and app-level jobs, from the start through MainActivity against the server.
+    /// </summary>
+    public class AccountJobsTests : IDisposable
+    {
+        private const string Email = "jane.doe@example.com", Password = "Driven123!";
+
+        private readonly string appVersion = Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion;
+
+        public void Dispose()
+        {
+            FormsAppCompatActivity.AlertAnswerer = null;
+            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = appVersion;
+        }
+
+        /// <summary>
+        /// Starts on fresh app data past the introduction, with a stored login if one is given.
+        /// </summary>
+        private static AppHost Start(string storedEmail = null, string storedPassword = Password, RunningServer server = null, string uri = null)
+        {
+            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
+            Xamarin.Auth.AccountStore.DataFolder = data;
+            CacheStorage.AppDataFolder = data;
+            CredentialStorage.AccountStoreRef = Xamarin.Auth.AccountStore.Create();
+            if (storedEmail != null)
+            {
+                CredentialStorage.Save(storedEmail, storedPassword);
+            }
+            AppHost.StoreSetting("getting_started", true);
+            var host = AppHost.Start(uri, false, server);
+            host.OnMain(() => PopupNavigation.Instance.PopAllAsync(false));
+            return host;
+        }
+
+        private static MenuModel Menu => (MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext;
+
+        private static MainPageModel Booking => (MainPageModel)((NavigationPage)App.MainNavigationContainer.Pages["Make a Booking"]).RootPage.BindingContext;
+
+        private static IAuth Auth => FreshIOC.Container.Resolve<IAuth>();
+
+        private static T Popup<T>() where T : class => PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as T;
+
+        private static Page TopModal => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage nav ? nav.CurrentPage : null;
+
+        private static string[] Alerts => FormsAppCompatActivity.Alerts.Select(a => a.Message).ToArray();
+
+        private static void WaitSignedIn(AppHost host, string fullName)
+        {
+            host.WaitUntil(() => Menu.ClientProfile?.FullName == fullName && Booking.FullClientProfile?.Profile.FullName == fullName, "the menu and the booking screen show " + fullName);
+        }
+
+        /// <summary>Opens the login popup from the booking screen and its e-mail and password step.</summary>
+        private static LoginNowPageModel OpenLogin(AppHost host)
+        {
+            host.WaitUntil(() => Auth.Session != null, "a session is signed in");
+            host.OnMain(() => Booking.OpenPassengerPaymentCommand.Execute(null));
+            host.WaitUntil(() => Popup<LoginPageModel>() != null, "the login popup opens");
+            host.OnMain(() => Popup<LoginPageModel>().LoginNowCommand.Execute(null));
+            host.WaitUntil(() => Popup<LoginNowPageModel>() != null, "the e-mail and password step opens");
+            return host.OnMain(() => Popup<LoginNowPageModel>());
+        }
+
+        [Fact]
+        public void IntroductionStepsOrSkipsIntoTheApp()
+        {
+            using (var host = AppHost.Start())
+            {
+                host.WaitUntil(() => Application.Current.MainPage?.BindingContext is IntroductionModel, "the introduction shows");
+                var intro = host.OnMain(() => (IntroductionModel)Application.Current.MainPage.BindingContext);
+                for (int step = 1; step <= 3; step++)
+                {
+                    host.WaitUntil(() => intro.NextButtonEnabled, "Next is enabled");
+                    host.OnMain(() => intro.NextButtonCommand.Execute(null));
+                    Assert.Equal(step, intro.Position);
+                }
+                Assert.Equal(AppResources.IntroductionGetStarted, intro.NextButtonText);
+                host.WaitUntil(() => intro.NextButtonEnabled, "Get started is enabled");
+                host.OnMain(() => intro.NextButtonCommand.Execute(null));
+                host.WaitUntil(() => Application.Current.MainPage is MasterDetailNavContainer, "the app opens");
+                Assert.True(DependencyService.Get<Platform.ISettings>().CheckIfSettingExists("getting_started"));
+            }
+
+            using (var host = AppHost.Start())
+            {
+                host.WaitUntil(() => Application.Current.MainPage?.BindingContext is IntroductionModel, "the introduction shows");
+                host.OnMain(() => ((IntroductionModel)Application.Current.MainPage.BindingContext).SkipCommand.Execute(null));
+                host.WaitUntil(() => Application.Current.MainPage is MasterDetailNavContainer, "skip opens the app");
+            }
+        }
+
+        [Fact]
+        public void AStoredLoginSignsInAtStartAndARefusedOneIsCleared()
+        {
+            using (var host = Start(Email))
+            {
+                WaitSignedIn(host, "Jane Doe");
+                host.OnMain(() =>
+                {
+                    Assert.Equal("Example Ltd", Menu.ClientProfile.CompanyName);
+                    Assert.Equal(new[] { "Make a Booking", "Manage Bookings", "Manage Projects", "Contact Us", "Legal" }, Menu.PageNames);
+                    Assert.False(Auth.Session.IsGuest);
+                    Assert.NotEmpty(FreshIOC.Container.Resolve<IProfile>().GetCachedPassengers());
+                });
+            }
+
+            var server = DashboardApi.Server.Start(0);
+            server.State.FindAccount(Email).Password = "changed elsewhere";
+            using (var host = Start(Email, server: server))
+            {
+                host.WaitUntil(() => CredentialStorage.CheckForStoredLogin() == null, "the refused login is cleared");
+                Assert.False(Auth.HasLoginCredentials);
+                host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Contact Us", "Legal" }, Menu.PageNames));
+            }
+        }
+
+        [Fact]
+        public void ANewerVersionOffersTheUpdateAndAMustUpdateOneHasNoWayBack()
+        {
+            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.3.0";
+            using (var host = Start())
+            {
+                host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
+                var config = host.OnMain(() => Popup<ConfirmationDialogPopupModel>().Config);
+                Assert.Equal("APP UPDATE", config.Title);
+                Assert.True(config.ShowBackButton);
+            }
+
+            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.1.9";
+            using (var host = Start())
+            {
+                host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
+                var popup = host.OnMain(() => PopupNavigation.Instance.PopupStack.Last());
+                Assert.False(((ConfirmationDialogPopupModel)popup.BindingContext).Config.ShowBackButton);
+                host.OnMain(() => popup.SendBackgroundClicked());
+                host.OnMain(() => Assert.Contains(popup, PopupNavigation.Instance.PopupStack));
+            }
+        }
+
+        [Fact]
+        public void AServerFailingThePinningCheckGetsTheConnectionWarningOnceAndNoRequests()
+        {
+            string pfx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
+            using (var key = System.Security.Cryptography.RSA.Create(2048))
+            {
+                var request = new System.Security.Cryptography.X509Certificates.CertificateRequest("CN=127.0.0.1", key, System.Security.Cryptography.HashAlgorithmName.SHA256, System.Security.Cryptography.RSASignaturePadding.Pkcs1);
+                File.WriteAllBytes(pfx, request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1)).Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pfx));
+            }
+            Environment.SetEnvironmentVariable("Kestrel__Certificates__Default__Path", pfx);
+            RunningServer server;
+            try
+            {
+                server = DashboardApi.Server.Start("https://127.0.0.1:0", null);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("Kestrel__Certificates__Default__Path", null);
+            }
+
+            using (var host = Start(server: server))
+            {
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Any(p => p is Pages.ConnectionWarningPopup), "the connection warning shows");
+                host.OnMain(() => Booking.GetMyLocationCommand.Execute(null));
+                System.Threading.Thread.Sleep(1000);
+                host.OnMain(() =>
+                {
+                    Assert.Single(PopupNavigation.Instance.PopupStack, p => p is Pages.ConnectionWarningPopup);
+                    Assert.Null(Auth.Session);
+                });
+            }
+        }
+
+        [Fact]
+        public void TheMenuListsEntriesByLoginAndProjectPermissionAndEachOpensItsPage()
+        {
+            using (var host = Start())
+            {
+                host.WaitUntil(() => Auth.Session != null, "a guest session is signed in");
+                host.OnMain(() =>
+                {
+                    Assert.Equal(new[] { "Make a Booking", "Contact Us", "Legal" }, Menu.PageNames);
+                    Assert.Null(Menu.ClientProfile);
+                });
+            }
+
+            var server = DashboardApi.Server.Start(0);
+            server.State.FindAccount(Email).CanSeeProjects = false;
+            using (var host = Start(Email, server: server))
+            {
+                WaitSignedIn(host, "Jane Doe");
+                host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Manage Bookings", "Contact Us", "Legal" }, Menu.PageNames));
+            }
+
+            using (var host = Start(Email))
+            {
+                WaitSignedIn(host, "Jane Doe");
+                var opens = new (string Entry, Type Page)[]
+                {
+                    ("Manage Bookings", typeof(Pages.ViewBookings)), ("Manage Projects", typeof(Pages.Projects)),
+                    ("Contact Us", typeof(Pages.ContactPage)), ("Legal", typeof(Pages.Legal))
+                };
+                foreach (var open in opens)
+                {
+                    host.OnMain(() => Menu.MenuItemSelectedCommand.Execute(open.Entry));
+                    host.WaitUntil(() => TopModal?.GetType() == open.Page, open.Entry + " opens");
+                    host.OnMain(() => App.MainNavigationContainer.PopPage(true));
+                    host.WaitUntil(() => TopModal == null, open.Entry + " closes");
+                }
+                host.OnMain(() => Menu.MenuItemSelectedCommand.Execute("Make a Booking"));
+                host.WaitUntil(() => App.MainNavigationContainer.Detail == App.MainNavigationContainer.Pages["Make a Booking"], "the booking screen shows");
+            }
+        }
+
+        [Fact]
+        public void ContactUsCallsAndEmailsTheOffice()
+        {
+            var console = Console.Out;
+            var output = new StringWriter();
+            using (var host = Start())
+            {
+                host.OnMain(() => Menu.MenuItemSelectedCommand.Execute("Contact Us"));
+                host.WaitUntil(() => TopModal is Pages.ContactPage, "the contact page opens");
+                var contact = host.OnMain(() => (ContactPageModel)TopModal.BindingContext);
+                Console.SetOut(TextWriter.Synchronized(output));
+                try
+                {
+                    host.OnMain(() => contact.CallUKOfficeNumberCommand.Execute(null));
+                    host.OnMain(() => contact.EmailUKOfficeCommand.Execute(null));
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                Assert.Contains("[device] intent android.intent.action.VIEW tel:+15550100000", output.ToString());
+                Assert.Contains("[device] intent android.intent.action.VIEW mailto:office@company.example", output.ToString());
+                host.OnMain(() => contact.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => TopModal == null, "the contact page closes");
+            }
+        }
+
+        [Fact]
+        public void LegalShowsTheServersTermsWithoutTheSiteChrome()
+        {
+            using (var host = Start())
+            {
+                host.OnMain(() => Menu.MenuItemSelectedCommand.Execute("Legal"));
+                host.WaitUntil(() => TopModal is Pages.Legal && ((LegalModel)TopModal.BindingContext).WebViewSource != null, "the terms load");
+                host.OnMain(() =>
+                {
+                    var legal = (LegalModel)TopModal.BindingContext;
+                    Assert.Contains("<h1>Terms and conditions</h1>", legal.WebViewSource.Html);
+                    Assert.Contains("header { display: none !important; }", legal.WebViewSource.Html);
+                    Assert.False(legal.IsBusy);
+                });
+            }
+        }
+
+        [Fact]
+        public void LoginFromTheBookingScreenStoresTheLoginAndShowsTheProfile()
+        {
+            using (var host = Start())
+            {
+                var login = OpenLogin(host);
+                host.OnMain(() =>
+                {
+                    login.EmailAddress = Email;
+                    login.Password = Password;
+                    login.LoginNowCommand.Execute(null);
+                });
+                WaitSignedIn(host, "Jane Doe");
+                host.OnMain(() =>
+                {
+                    Assert.Empty(PopupNavigation.Instance.PopupStack);
+                    Assert.Equal("Example Ltd", Menu.ClientProfile.CompanyName);
+                    Assert.Contains("Manage Projects", Menu.PageNames);
+                    Assert.Equal(Email, CredentialStorage.CheckForStoredLogin().Email);
+                    Assert.False(Auth.Session.IsGuest);
+                });
+            }
+        }
+
+        [Fact]
+        public void LoginAnswersEmptyFieldsWrongDetailsALockOutAndNoNetwork()
+        {
+            using (var host = Start())
+            {
+                var login = OpenLogin(host);
+                foreach (var (email, password, expected) in new[]
+                {
+                    (Email, "", AppResources.LoginFailed),
+                    (Email, "wrong", AppResources.LoginFailed),
+                    ("locked@example.com", Password, AppResources.LoginLockedOut),
+                    (Email, Password + "unreachable", AppResources.NetworkErrorText)
+                })
+                {
+                    ApiConfiguration.BaseUrl = expected == AppResources.NetworkErrorText ? "http://127.0.0.1:9" : host.Server.BaseUrl;
+                    FormsAppCompatActivity.ClearDialogs();
+                    host.OnMain(() =>
+                    {
+                        login.EmailAddress = email;
+                        login.Password = password;
+                        login.LoginNowCommand.Execute(null);
+                    });
+                    host.WaitUntil(() => Alerts.Length > 0 && !login.IsLoading, "the login is answered");
+                    Assert.Equal(new[] { expected }, Alerts);
+                }
+                ApiConfiguration.BaseUrl = host.Server.BaseUrl;
+                host.OnMain(() =>
+                {
+                    Assert.Same(login, Popup<LoginNowPageModel>());
+                    Assert.Null(CredentialStorage.CheckForStoredLogin());
+                    Assert.Null(Menu.ClientProfile);
+                    login.BackButtonCommand.Execute(null);
+                });
+                var address = host.OnMain(() => FreshIOC.Container.Resolve<IAddress>().ReverseGeocode(new DashboardModels.Location { Latitude = 51.5074m, Longitude = -0.1278m })).Result;
+                Assert.NotNull(address);
+                Assert.True(Auth.Session.IsGuest);
+            }
+        }
+    }
+}
