@@ -27,6 +27,7 @@ namespace Driven.Tests
         {
             FormsAppCompatActivity.AlertAnswerer = null;
             Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = appVersion;
+            PopupNavigation.Instance.PopAllAsync(false).Wait();
         }
 
         /// <summary>
@@ -43,9 +44,7 @@ namespace Driven.Tests
                 CredentialStorage.Save(storedEmail, storedPassword);
             }
             AppHost.StoreSetting("getting_started", true);
-            var host = AppHost.Start(uri, false, server);
-            host.OnMain(() => PopupNavigation.Instance.PopAllAsync(false));
-            return host;
+            return AppHost.Start(uri, false, server);
         }
 
         private static MenuModel Menu => (MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext;
@@ -136,9 +135,11 @@ namespace Driven.Tests
             using (var host = Start())
             {
                 host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
-                var config = host.OnMain(() => Popup<ConfirmationDialogPopupModel>().Config);
-                Assert.Equal("APP UPDATE", config.Title);
-                Assert.True(config.ShowBackButton);
+                var update = host.OnMain(() => Popup<ConfirmationDialogPopupModel>());
+                Assert.Equal("APP UPDATE", update.Config.Title);
+                Assert.True(update.Config.ShowBackButton);
+                host.OnMain(() => update.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, "back closes the update popup");
             }
 
             Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.1.9";
@@ -330,6 +331,168 @@ namespace Driven.Tests
                 var address = host.OnMain(() => FreshIOC.Container.Resolve<IAddress>().ReverseGeocode(new DashboardModels.Location { Latitude = 51.5074m, Longitude = -0.1278m })).Result;
                 Assert.NotNull(address);
                 Assert.True(Auth.Session.IsGuest);
+            }
+        }
+
+        private static RegistrationPageModel OpenRegistration(AppHost host)
+        {
+            var login = OpenLogin(host);
+            host.OnMain(() => login.RegisterCommand.Execute(null));
+            host.WaitUntil(() => Popup<RegistrationPageModel>() != null, "registration opens");
+            return host.OnMain(() => Popup<RegistrationPageModel>());
+        }
+
+        [Fact]
+        public void GuestRegistrationVerifiesTheMobileBySmsAndSignsIn()
+        {
+            using (var host = Start())
+            {
+                var registration = OpenRegistration(host);
+                host.OnMain(() =>
+                {
+                    registration.NewCustomerCommand.Execute(null);
+                    registration.NewCustomerMobileNumber = "07700 900123";
+                    registration.NewCustomerPageOneContinueCommand.Execute(null);
+                });
+                host.WaitUntil(() => registration.NewCustomerPageNumber == 2, "the PIN step shows");
+                Assert.Equal("+447700 900123", registration.NewCustomerMobileNumber);
+                string pin = host.Server.State.LogLines.Select(l => Regex.Match(l, @"SMS to \+447700900123: PIN (\d+)")).Last(m => m.Success).Groups[1].Value;
+                host.OnMain(() =>
+                {
+                    registration.SmsPinText = pin;
+                    registration.NewCustomerPageTwoContinueCommand.Execute(null);
+                });
+                host.WaitUntil(() => registration.NewCustomerPageNumber == 3, "the details step shows");
+                host.OnMain(() =>
+                {
+                    registration.GuestComplete.FirstName = "Sam";
+                    registration.GuestComplete.SecondName = "Guest";
+                    registration.GuestComplete.Email = "sam@example.com";
+                    registration.GuestComplete.Password = registration.ConfirmPassword = "Secret123!";
+                    registration.NewCustomerPageThreeContinueCommand.Execute(null);
+                });
+                WaitSignedIn(host, "Sam Guest");
+                Assert.Equal("Secret123!", host.Server.State.FindAccount("sam@example.com").Password);
+                host.OnMain(() =>
+                {
+                    Assert.Empty(PopupNavigation.Instance.PopupStack);
+                    Assert.Equal(new[] { "Make a Booking", "Manage Bookings", "Contact Us", "Legal" }, Menu.PageNames);
+                    Assert.Equal("sam@example.com", CredentialStorage.CheckForStoredLogin().Email);
+                });
+            }
+        }
+
+        [Fact]
+        public void CorporateRegistrationVerifiesTheAccountAndSignsIn()
+        {
+            using (var host = Start())
+            {
+                var registration = OpenRegistration(host);
+                host.OnMain(() =>
+                {
+                    registration.CorporateCustomerCommand.Execute(null);
+                    registration.CorporateVerifyAccount.AccountNumber = "ACME100";
+                    registration.CorporateVerifyAccount.Email = "alex.green@acme.example";
+                    registration.CorporatePageOneContinueCommand.Execute(null);
+                });
+                host.WaitUntil(() => registration.CorporatePageNumber == 2, "the details step shows");
+                host.OnMain(() =>
+                {
+                    Assert.Equal("Alex", registration.CorporateComplete.FirstName);
+                    registration.CorporateComplete.Password = registration.ConfirmPassword = "Secret123!";
+                    registration.CorporatePageTwoContinueCommand.Execute(null);
+                });
+                WaitSignedIn(host, "Alex Green");
+                Assert.Equal("Secret123!", host.Server.State.FindAccount("alex.green@acme.example").Password);
+                host.OnMain(() =>
+                {
+                    Assert.Empty(PopupNavigation.Instance.PopupStack);
+                    Assert.Equal("Acme Events Ltd", Menu.ClientProfile.CompanyName);
+                    Assert.Contains("Manage Projects", Menu.PageNames);
+                });
+            }
+        }
+
+        [Fact]
+        public void ForgotPasswordSendsTheResetLink()
+        {
+            using (var host = Start())
+            {
+                var login = OpenLogin(host);
+                host.OnMain(() => login.ForgotPasswordCommand.Execute(null));
+                host.WaitUntil(() => Popup<ForgotPasswordPageModel>() != null, "the forgotten-password popup opens");
+                var forgot = host.OnMain(() => Popup<ForgotPasswordPageModel>());
+                host.OnMain(() =>
+                {
+                    forgot.EmailAddress = Email;
+                    forgot.SubmitEmailAddressCommand.Execute(null);
+                });
+                host.WaitUntil(() => host.Server.State.PasswordResets.Any(r => r.Email == Email), "the reset is requested");
+                Assert.True(forgot.HasSubmitted);
+                Assert.Contains(host.Server.State.LogLines, l => l.Contains("driven://resetpassword/" + host.Server.State.PasswordResets.Single().Guid));
+                host.OnMain(() => forgot.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => Popup<LoginNowPageModel>() == login, "back returns to the login");
+            }
+        }
+
+        [Fact]
+        public void TheEmailedLinkOpensTheResetWhichSetsThePasswordAndSignsIn()
+        {
+            var server = DashboardApi.Server.Start(0);
+            var reset = new PasswordReset { Guid = Guid.NewGuid(), Email = Email, Expires = DateTime.Now.AddHours(1) };
+            server.State.PasswordResets.Add(reset);
+            using (var host = Start(server: server, uri: "driven://resetpassword/" + reset.Guid))
+            {
+                host.WaitUntil(() => Popup<ResetPasswordPageModel>() != null, "the reset popup opens");
+                host.OnMain(() =>
+                {
+                    var model = Popup<ResetPasswordPageModel>();
+                    model.EmailAddress = Email;
+                    model.NewPassword = model.NewPasswordConfirm = "NewSecret1!";
+                    model.SubmitPasswordResetCommand.Execute(null);
+                });
+                WaitSignedIn(host, "Jane Doe");
+                Assert.Equal("NewSecret1!", server.State.FindAccount(Email).Password);
+                Assert.Equal("NewSecret1!", CredentialStorage.CheckForStoredLogin().Password);
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, "the reset popup closes");
+            }
+        }
+
+        [Fact]
+        public void LogoutReturnsToAGuestAndForgetsTheLogin()
+        {
+            using (var host = Start(Email))
+            {
+                WaitSignedIn(host, "Jane Doe");
+                FormsAppCompatActivity.AlertAnswerer = a => a.Message == AppResources.LogoutConfirmation;
+                host.OnMain(() => Menu.LogoutCommand.Execute(null));
+                host.WaitUntil(() => Menu.ClientProfile == null && Booking.FullClientProfile == null && Auth.Session?.IsGuest == true, "a guest session takes over");
+                host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Contact Us", "Legal" }, Menu.PageNames));
+                Assert.Null(CredentialStorage.CheckForStoredLogin());
+                Assert.False(Auth.HasLoginCredentials);
+
+                Assert.Null(host.OnMain(() => FreshIOC.Container.Resolve<IProfile>().GetProfile(true)).Result);
+                Assert.True(Auth.Session.IsGuest);
+            }
+        }
+
+        [Fact]
+        public void AnExpiredRefreshTokenIsRenewedWithTheAccessTokenAndTheCallRetried()
+        {
+            var server = DashboardApi.Server.Start(0);
+            server.State.Settings.RefreshTokenMinutes = 0;
+            using (var host = Start(server: server))
+            {
+                host.WaitUntil(() => Auth.Session != null, "a guest session is signed in");
+                System.Threading.Thread.Sleep(1000);
+                string access = Auth.AuthResponse.Auth, expired = Auth.AuthResponse.Refresh;
+                server.State.Settings.RefreshTokenMinutes = 60;
+
+                var address = host.OnMain(() => FreshIOC.Container.Resolve<IAddress>().ReverseGeocode(new DashboardModels.Location { Latitude = 51.52m, Longitude = -0.1m })).Result;
+
+                Assert.NotNull(address);
+                Assert.Equal(access, Auth.AuthResponse.Auth);
+                Assert.NotEqual(expired, Auth.AuthResponse.Refresh);
             }
         }
     }

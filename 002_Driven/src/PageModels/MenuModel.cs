@@ -125,7 +125,9 @@ namespace Driven.PageModels
                 App.MainNavigationContainer.IsPresented = false;
                 if (await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.LogoutConfirmation, AppResources.AlertYesText, AppResources.AlertNoTest))
                 {
-                    //Put a 'guest' token back onto the device now the user is logged out
+                    //Put a 'guest' token back onto the device now the user is logged out, forgetting
+                    //the user's credentials so a later 403 cannot sign them back in
+                    authService.ClearCredentialsAndSession();
                     try
                     {
                         // A failure here is logged and logout carries on, so credentials and
