@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using DashboardApi;
 using Driven.PageModels;
@@ -157,10 +159,10 @@ namespace Driven.Tests
         public void AServerFailingThePinningCheckGetsTheConnectionWarningOnceAndNoRequests()
         {
             string pfx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
-            using (var key = System.Security.Cryptography.RSA.Create(2048))
+            using (var key = RSA.Create(2048))
             {
-                var request = new System.Security.Cryptography.X509Certificates.CertificateRequest("CN=127.0.0.1", key, System.Security.Cryptography.HashAlgorithmName.SHA256, System.Security.Cryptography.RSASignaturePadding.Pkcs1);
-                File.WriteAllBytes(pfx, request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1)).Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pfx));
+                var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+                File.WriteAllBytes(pfx, request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1)).Export(X509ContentType.Pfx));
             }
             Environment.SetEnvironmentVariable("Kestrel__Certificates__Default__Path", pfx);
             RunningServer server;
