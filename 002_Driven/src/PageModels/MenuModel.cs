@@ -125,7 +125,9 @@ namespace Driven.PageModels
                 App.MainNavigationContainer.IsPresented = false;
                 if (await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.LogoutConfirmation, AppResources.AlertYesText, AppResources.AlertNoTest))
                 {
-                    //Put a 'guest' token back onto the device now the user is logged out
+                    //Put a 'guest' token back onto the device now the user is logged out, forgetting
+                    //the user's credentials so a later 403 cannot sign them back in
+                    authService.ClearCredentialsAndSession();
                     try
                     {
                         // A failure here is logged and logout carries on, so credentials and
@@ -152,6 +154,16 @@ namespace Driven.PageModels
                     PopulateMenuList(false, false);
                 }
             });
+
+            //A login inside the app (login, registration, password reset) shows its profile here;
+            //the start-up sign-in and the logout update the menu themselves
+            App.RefreshedClientProfile += async (sender, e) =>
+            {
+                if (sender != this && !(sender is App) && CredentialStorage.CheckForStoredLogin() != null)
+                {
+                    UpdateProfileData(await profileService.GetProfile(), true, authService.Session?.CanSeeProjects == true);
+                }
+            };
         }
 
         /// <summary>
@@ -183,6 +195,12 @@ namespace Driven.PageModels
 
             foreach (var pageDetail in pageDetails)
             {
+                //Project pages only for those who can see projects
+                if (pageDetail.SeeProjects && !canSeeProjects)
+                {
+                    continue;
+                }
+
                 //If we are logged in, only return the pages with the LoggedIn flag set
                 if (pageDetail.OnlyLoggedIn && loggedIn)
                 {
