@@ -148,6 +148,9 @@ namespace DashboardApi
         public Dictionary<string, PricingResponse> Quotes = new Dictionary<string, PricingResponse>();
         // Booking id -> when the dispatch stand-in started moving its driver (first tracking connection).
         public Dictionary<int, DateTime> TrackingRuns = new Dictionary<int, DateTime>();
+        // Cancelled by DropTracking: every open tracking connection is cut off, as a failing network would.
+        [JsonIgnore]
+        public CancellationTokenSource TrackingLine { get; private set; } = new CancellationTokenSource();
         public List<string> LogLines = new List<string>();
 
         [JsonIgnore]
@@ -182,6 +185,14 @@ namespace DashboardApi
                 value.Value = ((DateTime)value.Value).AddDays(days);
             }
             return root.ToObject<State>();
+        }
+
+        public void DropTracking()
+        {
+            var line = TrackingLine;
+            TrackingLine = new CancellationTokenSource();
+            line.Cancel();
+            Log("Tracking connections dropped");
         }
 
         public void Log(string line)

@@ -142,7 +142,8 @@ namespace DashboardApi
                 var run = new DispatchRun(state, booking);
                 if (!state.TrackingRuns.TryGetValue(bookingId, out run.Start))
                 {
-                    run.Start = state.TrackingRuns[bookingId] = DateTime.Now;
+                    // The driver set off a step before the first look, so the trail has a start.
+                    run.Start = state.TrackingRuns[bookingId] = DateTime.Now.AddSeconds(-run.StepSeconds);
                     state.Log($"Dispatch: {booking.Driver?.Name ?? "a driver"} is en route to booking {bookingId}");
                 }
                 return run;
@@ -176,6 +177,7 @@ namespace DashboardApi
             context.Response.ContentType = "text/event-stream";
             context.Response.Headers.CacheControl = "no-cache";
             using (var cts = Lifetime(context))
+            using (state.TrackingLine.Token.Register(context.Abort))
             {
                 cts.CancelAfter(TimeSpan.FromMinutes(Math.Max(1, minutes)));
                 async Task Send(object data)
@@ -197,7 +199,7 @@ namespace DashboardApi
                         source = "initialisation", type = "driver", message = "gps found",
                         driver = run.Booking.Driver?.Name, pco = run.Booking.Driver?.LicenseNumber, number = run.Booking.Driver?.PhoneNumber,
                         vehicleReg = run.Booking.Vehicle?.Registration, vehicle = $"{run.Driver?.VehicleMake} {run.Booking.Vehicle?.Model}".Trim(),
-                        id = run.Booking.DriverId, status = run.Plan[sent].Status, eta = false, etaSeconds = 0, Lat = position.Latitude, Lon = position.Longitude
+                        id = run.Booking.DriverId, status = run.Plan[sent].Status, eta = run.BeforePickup(sent), etaSeconds = run.EtaSeconds(sent), Lat = position.Latitude, Lon = position.Longitude
                     });
                     while (true)
                     {
@@ -238,6 +240,7 @@ namespace DashboardApi
             }
             using (var socket = await context.WebSockets.AcceptWebSocketAsync())
             using (var cts = Lifetime(context))
+            using (state.TrackingLine.Token.Register(context.Abort))
             {
                 async Task Send(string type, object payload)
                 {

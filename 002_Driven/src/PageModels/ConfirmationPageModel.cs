@@ -111,7 +111,7 @@ namespace Driven.PageModels
                     await Task.Delay(100);
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        await App.MainNavigationContainer.PushPage(FreshPageModelResolver.ResolvePageModel<ViewBookingsModel>());
+                        await App.MainNavigationContainer.PushPage(FreshPageModelResolver.ResolvePageModel<ViewBookingsModel>(), true);
                     });
                 }
             });

@@ -209,6 +209,7 @@ namespace Driven.PageModels
         public ICommand BookCommand { get; protected set; }
         public ICommand OpenMenuCommand { get; protected set; }
         public ICommand BackButtonCommand { get; protected set; }
+        public ICommand CancelBookingCommand { get; protected set; }
 
         public MainPageModel(IAddress addressService, IGps gpsService, IBooking bookingService, IProfile profileService)
         {
@@ -250,6 +251,7 @@ namespace Driven.PageModels
                     await App.MainNavigationContainer.PopPage(true, true);
                 }
             });
+            CancelBookingCommand = new Command(async () => await CancelBooking());
 
             MessagingCenter.Subscribe<Pages.MainPage>(this, "UseCurrentLocation", sender => page?.EnableMyLocation());
             MessagingCenter.Subscribe<AddressPageModel>(this, "UseCurrentLocation", async sender =>
@@ -949,6 +951,36 @@ namespace Driven.PageModels
             });
             ResetScreen(true);
             await App.MainNavigationContainer.PushPage(confirmation, true);
+        }
+
+        /// <summary>
+        /// Cancels the booking being amended once the user confirms, then closes the screen.
+        /// </summary>
+        private async Task CancelBooking()
+        {
+            if (!IsAmendment || !await CoreMethods.DisplayAlert(AppResources.AlertTitleText, "Do you want to cancel this booking?", AppResources.AlertYesText, AppResources.AlertNoTest))
+            {
+                return;
+            }
+
+            IsBusy = true;
+            bool cancelled = false;
+            try
+            {
+                cancelled = await bookingService.CancelBooking(BookingId);
+            }
+            catch (Exception ex)
+            {
+                Logger.AddException(ex, LogLevel.Error);
+            }
+            IsBusy = false;
+
+            if (!cancelled)
+            {
+                await CoreMethods.DisplayAlert(AppResources.AlertTitleText, "This booking could not be cancelled.", AppResources.AlertOkText);
+                return;
+            }
+            await App.MainNavigationContainer.PopPage(true, true);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace Driven.Service
                             SetStatusText?.Invoke(this, (string)parsedMessage.status);
                         else
                             SetStatusText?.Invoke(this, (string)parsedMessage.status + 
-                                                 " eta " + Math.Round(parsedMessage.etaSeconds, 0) + " minutes");
+                                                 " eta " + Math.Round((double)parsedMessage.etaSeconds / 60, 0) + " minutes");
                     }
 
                     UpdateCarMarker?.Invoke(this, new Position((double)parsedMessage.Lat, (double)parsedMessage.Lon));
