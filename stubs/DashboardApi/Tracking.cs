@@ -187,12 +187,12 @@ namespace DashboardApi
                 }
                 try
                 {
-                    for (int i = 0; i < run.Stops.Count; i += Math.Max(1, run.Stops.Count - 1))
-                    {
-                        var location = State.StopLocation(run.Stops[i]);
-                        await Send(new { source = "initialisation", type = "driver", message = "address", lat = location.Latitude, lon = location.Longitude, addresstext = run.Stops[i].Description, isdropoff = i > 0 });
-                    }
+                    // The stop the driver heads for: the pickup until the passenger is on board, then the drop-off.
                     int sent = run.StepAt(DateTime.Now);
+                    bool onBoard = run.When(0, true, sent) != null;
+                    var stop = onBoard ? run.Stops[run.Stops.Count - 1] : run.Stops[0];
+                    var location = State.StopLocation(stop);
+                    await Send(new { source = "initialisation", type = "driver", message = "address", lat = location.Latitude, lon = location.Longitude, addresstext = stop.Description, isdropoff = onBoard });
                     var position = run.Plan[sent].Position;
                     await Send(new
                     {
