@@ -142,7 +142,8 @@ namespace DashboardApi
                 var run = new DispatchRun(state, booking);
                 if (!state.TrackingRuns.TryGetValue(bookingId, out run.Start))
                 {
-                    run.Start = state.TrackingRuns[bookingId] = DateTime.Now;
+                    // The driver set off a step before the first look, so the trail has a start.
+                    run.Start = state.TrackingRuns[bookingId] = DateTime.Now.AddSeconds(-run.StepSeconds);
                     state.Log($"Dispatch: {booking.Driver?.Name ?? "a driver"} is en route to booking {bookingId}");
                 }
                 return run;
@@ -176,6 +177,7 @@ namespace DashboardApi
             context.Response.ContentType = "text/event-stream";
             context.Response.Headers.CacheControl = "no-cache";
             using (var cts = Lifetime(context))
+            using (state.TrackingLine.Token.Register(context.Abort))
             {
                 cts.CancelAfter(TimeSpan.FromMinutes(Math.Max(1, minutes)));
                 async Task Send(object data)
@@ -185,19 +187,19 @@ namespace DashboardApi
                 }
                 try
                 {
-                    for (int i = 0; i < run.Stops.Count; i += Math.Max(1, run.Stops.Count - 1))
-                    {
-                        var location = State.StopLocation(run.Stops[i]);
-                        await Send(new { source = "initialisation", type = "driver", message = "address", lat = location.Latitude, lon = location.Longitude, addresstext = run.Stops[i].Description, isdropoff = i > 0 });
-                    }
+                    // The stop the driver heads for: the pickup until the passenger is on board, then the drop-off.
                     int sent = run.StepAt(DateTime.Now);
+                    bool onBoard = run.When(0, true, sent) != null;
+                    var stop = onBoard ? run.Stops[run.Stops.Count - 1] : run.Stops[0];
+                    var location = State.StopLocation(stop);
+                    await Send(new { source = "initialisation", type = "driver", message = "address", lat = location.Latitude, lon = location.Longitude, addresstext = stop.Description, isdropoff = onBoard });
                     var position = run.Plan[sent].Position;
                     await Send(new
                     {
                         source = "initialisation", type = "driver", message = "gps found",
                         driver = run.Booking.Driver?.Name, pco = run.Booking.Driver?.LicenseNumber, number = run.Booking.Driver?.PhoneNumber,
                         vehicleReg = run.Booking.Vehicle?.Registration, vehicle = $"{run.Driver?.VehicleMake} {run.Booking.Vehicle?.Model}".Trim(),
-                        id = run.Booking.DriverId, status = run.Plan[sent].Status, eta = false, etaSeconds = 0, Lat = position.Latitude, Lon = position.Longitude
+                        id = run.Booking.DriverId, status = run.Plan[sent].Status, eta = run.BeforePickup(sent), etaSeconds = run.EtaSeconds(sent), Lat = position.Latitude, Lon = position.Longitude
                     });
                     while (true)
                     {
@@ -238,6 +240,7 @@ namespace DashboardApi
             }
             using (var socket = await context.WebSockets.AcceptWebSocketAsync())
             using (var cts = Lifetime(context))
+            using (state.TrackingLine.Token.Register(context.Abort))
             {
                 async Task Send(string type, object payload)
                 {
