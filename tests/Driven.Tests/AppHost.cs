@@ -7,6 +7,7 @@ using Android.Content;
 using Android.OS;
 using Android.Preferences;
 using DashboardApi;
+using Rg.Plugins.Popup.Services;
 using Driven.Droid;
 using Driven.Service;
 using Xamarin.Forms.Platform.Android;
@@ -117,8 +118,23 @@ namespace Driven.Tests
             }
         }
 
+        /// <summary>
+        /// Closes the popups and modal pages, so what they run (tracking feeds) ends as it does
+        /// when the user leaves them, then pauses and stops the activity. Old apps of this process
+        /// would otherwise go on talking to the next test's server.
+        /// </summary>
         public void Dispose()
         {
+            OnMain(async () =>
+            {
+                await PopupNavigation.Instance.PopAllAsync(false);
+                var navigation = Xamarin.Forms.Application.Current.MainPage?.Navigation;
+                while (navigation != null && navigation.ModalStack.Count > 0)
+                {
+                    await navigation.PopModalAsync(false);
+                }
+                return true;
+            }).Wait(TimeSpan.FromSeconds(20));
             OnMain(() =>
             {
                 instrumentation.CallActivityOnPause(Activity);
