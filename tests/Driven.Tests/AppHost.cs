@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -139,6 +140,15 @@ namespace Driven.Tests
             {
                 instrumentation.CallActivityOnPause(Activity);
                 instrumentation.CallActivityOnStop(Activity);
+                // The process ends with the app on a device: its page models stop listening.
+                foreach (var field in typeof(App).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+                {
+                    if (typeof(Delegate).IsAssignableFrom(field.FieldType))
+                    {
+                        field.SetValue(null, null);
+                    }
+                }
+                typeof(Xamarin.Forms.MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             });
             Server.Dispose();
         }
