@@ -18,10 +18,13 @@ namespace DashboardApi
         {
         }
 
-        // A guest has no address book, and the app asks for it on every nearby search.
+        // A guest has no address book, and the app asks for it on every nearby search. Unset company
+        // names and nicknames come as "", which the app's search over the book expects.
         public List<AddressBookEntry> GetClientAddresses()
         {
-            return Account == null ? new List<AddressBookEntry>() : Account.Addresses.Where(a => a.Type != AddressBookEntryType.Passenger).ToList();
+            var entries = Account == null ? new List<AddressBookEntry>() : Account.Addresses.Where(a => a.Type != AddressBookEntryType.Passenger).ToList();
+            entries.ForEach(a => { a.Address.CompanyName = a.Address.CompanyName ?? ""; a.Address.Nickname = a.Address.Nickname ?? ""; });
+            return entries;
         }
 
         [Access(AccessLevel.Client)]

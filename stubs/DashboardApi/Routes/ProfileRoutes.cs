@@ -17,12 +17,20 @@ namespace DashboardApi
 
         public ClientProfile GetProfile()
         {
+            Account.Profile.Cards = BySlot(Account.Profile.Cards);
             return Account.Profile;
         }
 
         public List<ClientPassenger> GetPassengers()
         {
+            Account.Passengers.ForEach(p => p.Cards = BySlot(p.Cards));
             return Account.Passengers;
+        }
+
+        // Cards go out as [business (slot 0), personal (slot 1)], an empty slot without Detail, as the app indexes them.
+        private static List<CardDetails> BySlot(List<CardDetails> cards)
+        {
+            return new[] { 0, 1 }.Select(slot => cards?.FirstOrDefault(c => c.CardSlot == slot) ?? new CardDetails { CardSlot = slot }).ToList();
         }
 
         public bool UpdateDeviceDetails([FromBody] ClientDeviceDetails details)
