@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using Android.Preferences;
 using DashboardModels;
 using Driven.PageModels;
 using Driven.Service;
-using FreshMvvm;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -21,7 +19,7 @@ namespace Driven.Tests
         private static MainPageModel Booking => (MainPageModel)((NavigationPage)App.MainNavigationContainer.Pages["Make a Booking"]).RootPage.BindingContext;
 
         /// <summary>Starts past the introduction, as a guest or with Jane's login stored, with no popup left from an earlier test.</summary>
-        private static AppHost Start(bool signedIn)
+        private static AppHost Start(bool signedIn, DashboardApi.RunningServer server = null)
         {
             AppHost.StoreSetting("getting_started", true);
             Xamarin.Auth.AccountStore.DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
@@ -31,7 +29,7 @@ namespace Driven.Tests
             {
                 CredentialStorage.Save("jane.doe@example.com", "Driven123!");
             }
-            var host = AppHost.Start(freshInstall: false);
+            var host = AppHost.Start(freshInstall: false, server: server);
             host.OnMain(() => PopupNavigation.Instance.PopAllAsync(false));
             host.WaitUntil(() => Booking.Waypoints[0].Waypoint != null && (!signedIn || Booking.FullClientProfile != null), "the pickup is the current position");
             return host;
@@ -68,7 +66,6 @@ namespace Driven.Tests
             host.WaitUntil(() => Booking.VehicleOption?.VehicleClassId == classId, "the vehicle is chosen");
         }
 
-
         private static ConfirmationPageModel Confirmation => (Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() as NavigationPage)?.CurrentPage.BindingContext as ConfirmationPageModel;
 
         /// <summary>Books what the screen holds, billing references later, and waits for the confirmation.</summary>
@@ -100,14 +97,8 @@ namespace Driven.Tests
                 Assert.True(host.OnMain(() => Booking.CheckForBookingProgress()));
 
                 host.WaitUntil(() => Booking.VehicleOption != null, "the vehicle is priced again");
-                host.OnMain(() => Booking.BookCommand.Execute(null));
-                var refs = Popup<BillingReferencesModel>(host);
-                host.WaitUntil(() => refs.BillingRefs?.Count == 2, "the billing references show");
-                host.OnMain(() => refs.DoBillRefsLaterCommand.Execute(null));
-
-                host.WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage n && n.CurrentPage.BindingContext is ConfirmationPageModel, "the confirmation shows");
+                var confirmation = Book(host);
                 var booking = host.Server.State.Bookings.Last();
-                var confirmation = host.OnMain(() => (ConfirmationPageModel)((NavigationPage)Application.Current.MainPage.Navigation.ModalStack.Last()).CurrentPage.BindingContext);
                 Assert.Equal(booking.BookingId, confirmation.BookingNumber);
                 Assert.Equal(101, booking.BookerId);
                 Assert.Equal(62, booking.VehicleClassId);
@@ -168,7 +159,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U11_AStopGetsInstructionsAnotherDropOffIsAddedAndOneRemoved()
+        public void U11_AStopGetsInstructionsAnotherDropOffIsAddedAndOneRemovedForALaterPickup()
         {
             using (var host = Start(signedIn: true))
             {
@@ -193,9 +184,12 @@ namespace Driven.Tests
                 Assert.True(edit.CanDelete);
                 host.OnMain(() => edit.DeleteWaypointCommand.Execute(null));
                 host.WaitUntil(() => Booking.Waypoints.Count == 2, "the middle stop is removed");
+                var later = DateTime.Today.AddDays(1).AddHours(10);
+                host.OnMain(() => Booking.PickupDateTime = later);
                 ChooseVehicle(host, 62);
                 Book(host);
                 var booking = host.Server.State.Bookings.Last();
+                Assert.Equal(later, booking.BookedFor);
                 Assert.Equal(new[] { "The Savoy", "King's Cross Station" }, booking.Waypoints.Select(w => w.Description));
                 Assert.Equal("Main entrance", booking.Waypoints[0].PickupInstruction);
             }
@@ -212,7 +206,8 @@ namespace Driven.Tests
                 host.WaitUntil(() => address.SearchResults?.Any(r => r.Source == AddressSearchResultSource.AirportSearch) == true, "the airport is found");
                 host.OnMain(() => address.SearchResultSelectedCommand.Execute(address.SearchResults.First(r => r.Source == AddressSearchResultSource.AirportSearch)));
                 var flight = Popup<FlightSearchModel>(host);
-                host.OnMain(() => { flight.FlightCode = "BA117"; flight.Date = DateTime.Today.AddDays(1); flight.SearchFlightCommand.Execute(null); });
+                Assert.Equal(DateTime.Today, host.OnMain(() => flight.Date.Date));
+                host.OnMain(() => { flight.FlightCode = "BA117"; flight.SearchFlightCommand.Execute(null); });
                 host.WaitUntil(() => flight.PageMode == 2, "the flight is found");
                 host.OnMain(() => { flight.AddPickupDelayCommand.Execute(null); flight.PickupDelaySelectedIndex = 2; flight.SelectFlightCommand.Execute(null); });
                 host.WaitUntil(() => Booking.Waypoints[0].Mode == Models.WaypointMode.Flight, "the pickup is the flight");
@@ -347,26 +342,37 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U17_BillingReferencesAreEnteredTypedAndPickedFromASearchableList()
+        public void U17_BillingReferencesAreTypedPickedFromAListAndSearchedForInALongOne()
         {
-            using (var host = Start(signedIn: true))
+            var server = DashboardApi.Server.Start(0);
+            server.State.FindAccount("jane.doe@example.com").Profile.BillingReferences.Add(new BillingReference
+            {
+                Index = 3, Level = 3, Name = "Project", Type = BillingReferenceType.ListSearch,
+                Listing = new System.Collections.Generic.List<BillingRefListing> { new BillingRefListing { Id = 31, Code = "P31", Name = "Launch" }, new BillingRefListing { Id = 32, Code = "P32", Name = "Roadshow" } }
+            });
+            using (var host = Start(signedIn: true, server: server))
             {
                 ChooseAddress(host, 2, "Paddington");
                 ChooseVehicle(host, 62);
                 host.OnMain(() => Booking.BookCommand.Execute(null));
                 var refs = Popup<BillingReferencesModel>(host);
-                host.WaitUntil(() => refs.BillingRefs?.Count == 2, "the billing references show");
+                host.WaitUntil(() => refs.BillingRefs?.Count == 3, "the billing references show");
                 Assert.True(refs.ShowBillingReferences && refs.ShowEnterLaterButton && !refs.ShowPersonalBookingOption);
-                host.OnMain(() => { refs.BillingRefs[0].Capture = "CC-42"; refs.BillingRefs[1].SearchableListCommand.Execute(null); });
+                host.OnMain(() =>
+                {
+                    refs.BillingRefs[0].Capture = "CC-42";
+                    refs.BillingRefs[1].ListCapture = refs.BillingRefs[1].Listing.Single(l => l.Code == "SAL");
+                    refs.BillingRefs[2].SearchableListCommand.Execute(null);
+                });
                 var list = Popup<SearchableListPopupModel>(host);
-                host.OnMain(() => list.SearchText = "sal");
+                host.OnMain(() => list.SearchText = "road");
                 host.OnMain(() => list.SelectedItem = list.DisplayList.Single());
-                host.WaitUntil(() => refs.BillingRefs[1].ListCapture?.Code == "SAL", "Sales is picked");
+                host.WaitUntil(() => refs.BillingRefs[2].ListCapture?.Code == "P32", "the project is picked");
                 host.OnMain(() => refs.SaveBillRefsCommand.Execute(null));
                 host.WaitUntil(() => Confirmation != null, "the confirmation shows");
                 var booking = host.Server.State.Bookings.Last();
-                Assert.Equal("CC-42", booking.BillingRefData.Single(r => r.Position == 1).Data);
-                Assert.Equal(2, booking.BillingRefData.Single(r => r.Position == 2).DataId);
+                Assert.Equal(new[] { "CC-42", null, null }, booking.BillingRefData.Select(r => r.Data));
+                Assert.Equal(new[] { 0, 2, 32 }, booking.BillingRefData.Select(r => r.DataId));
                 Assert.False(booking.BillingRefsLater);
             }
         }
@@ -461,7 +467,8 @@ namespace Driven.Tests
                 host.WaitUntil(() => !(PopupNavigation.Instance.PopupStack.Last().BindingContext is AddStoredAddressModel), "the save popup closes");
                 var entry = account.Addresses.Single(a => a.Nickname == "Station");
                 Assert.Equal(101, entry.ClientContactId);
-                host.OnMain(() => PopupNavigation.Instance.PopAllAsync());
+                host.OnMain(() => edit.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, "the stop's popup closes");
 
                 host.OnMain(() => Booking.ChangeAddressCommand.Execute(Booking.Waypoints[1]));
                 var address = Popup<AddressPageModel>(host);
@@ -472,6 +479,132 @@ namespace Driven.Tests
                 host.OnMain(() => dialog.PositiveAction.Execute(null));
                 host.WaitUntil(() => address.MyStoredAddresses.All(a => a.Nickname != "Station"), "the entry leaves the address book");
                 Assert.DoesNotContain(account.Addresses, a => a.Nickname == "Station");
+            }
+        }
+
+        [Fact]
+        public void NothingIsBookedWithoutEveryStopAndAVehicle()
+        {
+            using (var host = Start(signedIn: true))
+            {
+                host.OnMain(() => Booking.BookCommand.Execute(null));
+                host.WaitUntil(() => FormsAppCompatActivity.Alerts.Any(a => a.Message.Contains("drop-off")), "the missing drop-off is reported");
+                ChooseAddress(host, 2, "Paddington");
+                host.WaitUntil(() => Booking.VehicleSelectionEnabled, "prices are in");
+                host.OnMain(() => Booking.OpenVoucherCommand.Execute(null));
+                host.OnMain(() => Booking.BookCommand.Execute(null));
+                host.WaitUntil(() => FormsAppCompatActivity.Alerts.Count(a => a.Message == ResX.AppResources.NoVehicleSelected) == 2, "the missing vehicle is reported for the voucher and the booking");
+                Assert.Empty(PopupNavigation.Instance.PopupStack);
+                Assert.DoesNotContain(host.Server.State.Bookings, b => b.Created > DateTime.Now.AddMinutes(-5));
+            }
+        }
+
+        [Fact]
+        public void PricesThatFailAreRetriedFromTheVehicleListAndARefusedTimeIsReported()
+        {
+            using (var host = Start(signedIn: true))
+            {
+                var classes = host.Server.State.VehicleClasses;
+                host.Server.State.VehicleClasses = null;
+                ChooseAddress(host, 2, "Paddington");
+                host.OnMain(() => Booking.OpenVehicleSelectionCommand.Execute(null));
+                var vehicles = Popup<VehicleSelectionPageModel>(host);
+                host.WaitUntil(() => vehicles.NoNetwork && !vehicles.PricingIsBusy, "the failed prices are reported");
+                Assert.False(host.OnMain(() => Booking.VehicleSelectionEnabled));
+                host.Server.State.VehicleClasses = classes;
+                host.OnMain(() => vehicles.RetryGetPricesCommand.Execute(null));
+                host.WaitUntil(() => vehicles.VehiclesAndPrices?.Count == 6 && !vehicles.NoNetwork, "the retry lists the vehicles");
+                host.OnMain(() => vehicles.ChooseVehicleCommand.Execute(null));
+                host.WaitUntil(() => Booking.VehicleOption != null, "the first vehicle is chosen");
+
+                host.OnMain(() => Booking.PickupDateTime = DateTime.Now.AddHours(-2));
+                host.WaitUntil(() => Booking.VehicleOption == null && !Booking.VehicleSelectionEnabled && FormsAppCompatActivity.Alerts.Any(a => a.Message == "The pickup time is in the past."), "the server's refusal is shown and the vehicle cleared");
+                host.OnMain(() => Booking.NowCommand.Execute(null));
+                host.WaitUntil(() => Booking.VehicleSelectionEnabled, "now is priced again");
+            }
+        }
+
+        [Fact]
+        public void ARefusedVoucherOrABookingTheServerRefusesLeavesTheJourneyAsItWas()
+        {
+            using (var host = Start(signedIn: true))
+            {
+                ChooseAddress(host, 2, "Paddington");
+                ChooseVehicle(host, 62);
+                host.OnMain(() => Booking.OpenVoucherCommand.Execute(null));
+                var voucher = Popup<VoucherPopupModel>(host);
+                host.OnMain(() => { voucher.VoucherCode = "SPRING25"; voucher.CheckVoucherCommand.Execute(null); });
+                host.WaitUntil(() => FormsAppCompatActivity.Alerts.Any(a => a.Message.Contains("not valid")), "the voucher is refused");
+                Assert.Same(voucher, Popup<VoucherPopupModel>(host));
+                Assert.Null(host.OnMain(() => Booking.Voucher));
+                host.OnMain(() => voucher.BackButtonCommand.Execute(null));
+
+                host.Server.State.VehicleClasses.RemoveAll(v => v.Id == 62);
+                int count = host.Server.State.Bookings.Count;
+                host.OnMain(() => Booking.BookCommand.Execute(null));
+                var refs = Popup<BillingReferencesModel>(host);
+                host.WaitUntil(() => refs.BillingRefs?.Count == 2, "the billing references show");
+                host.OnMain(() => refs.DoBillRefsLaterCommand.Execute(null));
+                host.WaitUntil(() => FormsAppCompatActivity.Alerts.Any(a => a.Message == ResX.AppResources.NetworkErrorText), "the failed booking is reported");
+                Assert.Equal(count, host.Server.State.Bookings.Count);
+                Assert.Null(host.OnMain(() => Confirmation));
+                Assert.True(host.OnMain(() => Booking.CheckForBookingProgress() && Booking.VehicleOption.VehicleClassId == 62 && !Booking.IsBusy));
+            }
+        }
+
+        [Fact]
+        public void BillingReferencesMustAllBeFilledTakeProfileDefaultsAndWaitOnlyWhereTheAccountAllows()
+        {
+            var server = DashboardApi.Server.Start(0);
+            var profile = server.State.FindAccount("jane.doe@example.com").Profile;
+            profile.AllowBillRefsLater = false;
+            profile.BillingReferences.Add(new BillingReference { Index = 3, Level = 3, Name = "Account", Type = BillingReferenceType.ClientAccount, Listing = new System.Collections.Generic.List<BillingRefListing>() });
+            using (var host = Start(signedIn: true, server: server))
+            {
+                ChooseAddress(host, 2, "Paddington");
+                ChooseVehicle(host, 62);
+                host.OnMain(() => Booking.BookCommand.Execute(null));
+                var refs = Popup<BillingReferencesModel>(host);
+                host.WaitUntil(() => refs.BillingRefs?.Count == 3, "the billing references show");
+                Assert.False(refs.ShowEnterLaterButton);
+                Assert.Equal("EXA001", refs.BillingRefs[2].Capture);
+                host.OnMain(() => refs.DoBillRefsLaterCommand.Execute(null));
+                host.OnMain(() => { refs.BillingRefs[0].Capture = "  "; refs.SaveBillRefsCommand.Execute(null); });
+                host.OnMain(() => { refs.BillingRefs[0].Capture = "CC-42"; refs.SaveBillRefsCommand.Execute(null); });
+                host.WaitUntil(() => FormsAppCompatActivity.Alerts.Count(a => a.Message == ResX.AppResources.BillingReferencesNotValid) == 2, "a blank entry and a missing pick are refused");
+                Assert.Same(refs, Popup<BillingReferencesModel>(host));
+                host.OnMain(() => { refs.BillingRefs[1].ListCapture = refs.BillingRefs[1].Listing[0]; refs.SaveBillRefsCommand.Execute(null); });
+                host.WaitUntil(() => Confirmation != null, "the booking is made");
+                Assert.Equal(new[] { "CC-42", null, "EXA001" }, host.Server.State.Bookings.Last().BillingRefData.Select(r => r.Data));
+            }
+        }
+
+        [Fact]
+        public void ABookingInProgressIsOfferedForClearingFromTheMenuAndOnReturnFromTheBackground()
+        {
+            using (var host = Start(signedIn: false))
+            {
+                var menu = host.OnMain(() => (MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext);
+                Assert.False(host.OnMain(() => Booking.CheckForBookingProgress()));
+                ChooseAddress(host, 2, "Paddington");
+                try
+                {
+                    FormsAppCompatActivity.AlertAnswerer = a => false;
+                    host.OnMain(() => menu.MenuItemSelectedCommand.Execute("Make a Booking"));
+                    host.WaitUntil(() => FormsAppCompatActivity.Alerts.Count(a => a.Message == ResX.AppResources.ConfirmBookingProgressClear) == 1, "the menu asks");
+                    Assert.True(host.OnMain(() => Booking.CheckForBookingProgress()));
+
+                    FormsAppCompatActivity.AlertAnswerer = a => true;
+                    typeof(App).GetField("BackgroundStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, DateTime.Now.AddMinutes(-3));
+                    host.OnMain(() => App.EnteringForeground());
+                    host.WaitUntil(() => !Booking.CheckForBookingProgress(), "coming back after three minutes clears the booking");
+                    Assert.Null(host.OnMain(() => Booking.Waypoints[1].Waypoint));
+                    Assert.Equal(Models.WaypointMode.Address, host.OnMain(() => Booking.Waypoints[0].Mode));
+                }
+                finally
+                {
+                    FormsAppCompatActivity.AlertAnswerer = null;
+                }
             }
         }
     }
