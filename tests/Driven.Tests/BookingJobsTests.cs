@@ -419,7 +419,7 @@ namespace Driven.Tests
                 host.WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack.Last() is NavigationPage n && n.CurrentPage.BindingContext is ContactPageModel, "the contact page opens");
                 host.OnMain(() => Application.Current.MainPage.Navigation.PopModalAsync());
                 host.OnMain(() => confirmation.ViewAllBookingsCommand.Execute(null));
-                host.WaitUntil(() => Confirmation == null && ((NavigationPage)App.MainNavigationContainer.Detail).CurrentPage.BindingContext is ViewBookingsModel, "all bookings open over the booking screen");
+                host.WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack is var modals && modals.Count == 1 && modals[0] is NavigationPage n && n.CurrentPage.BindingContext is ViewBookingsModel, "all bookings open in place of the confirmation");
             }
         }
 
