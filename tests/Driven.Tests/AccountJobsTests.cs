@@ -21,7 +21,7 @@ namespace Driven.Tests
     /// </summary>
     public class AccountJobsTests : IDisposable
     {
-        private const string Email = "jane.doe@example.com", Password = "Driven123!";
+        private const string Email = AppHost.Email, Password = AppHost.Password;
 
         private readonly string appVersion = Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion;
 
@@ -30,23 +30,6 @@ namespace Driven.Tests
             FormsAppCompatActivity.AlertAnswerer = null;
             Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = appVersion;
             PopupNavigation.Instance.PopAllAsync(false).Wait();
-        }
-
-        /// <summary>
-        /// Starts on fresh app data past the introduction, with a stored login if one is given.
-        /// </summary>
-        private static AppHost Start(string storedEmail = null, string storedPassword = Password, RunningServer server = null, string uri = null)
-        {
-            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
-            Xamarin.Auth.AccountStore.DataFolder = data;
-            CacheStorage.AppDataFolder = data;
-            CredentialStorage.AccountStoreRef = Xamarin.Auth.AccountStore.Create();
-            if (storedEmail != null)
-            {
-                CredentialStorage.Save(storedEmail, storedPassword);
-            }
-            AppHost.StoreSetting("getting_started", true);
-            return AppHost.Start(uri, false, server);
         }
 
         private static MenuModel Menu => (MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext;
@@ -108,7 +91,7 @@ namespace Driven.Tests
         [Fact]
         public void AStoredLoginSignsInAtStartAndARefusedOneIsCleared()
         {
-            using (var host = Start(Email))
+            using (var host = AppHost.StartReturning(Email))
             {
                 WaitSignedIn(host, "Jane Doe");
                 host.OnMain(() =>
@@ -122,7 +105,7 @@ namespace Driven.Tests
 
             var server = DashboardApi.Server.Start(0);
             server.State.FindAccount(Email).Password = "changed elsewhere";
-            using (var host = Start(Email, server: server))
+            using (var host = AppHost.StartReturning(Email, server: server))
             {
                 host.WaitUntil(() => CredentialStorage.CheckForStoredLogin() == null, "the refused login is cleared");
                 Assert.False(Auth.HasLoginCredentials);
@@ -134,7 +117,7 @@ namespace Driven.Tests
         public void ANewerVersionOffersTheUpdateAndAMustUpdateOneHasNoWayBack()
         {
             Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.3.0";
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
                 var update = host.OnMain(() => Popup<ConfirmationDialogPopupModel>());
@@ -145,7 +128,7 @@ namespace Driven.Tests
             }
 
             Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.1.9";
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
                 var popup = host.OnMain(() => PopupNavigation.Instance.PopupStack.Last());
@@ -175,7 +158,7 @@ namespace Driven.Tests
                 Environment.SetEnvironmentVariable("Kestrel__Certificates__Default__Path", null);
             }
 
-            using (var host = Start(server: server))
+            using (var host = AppHost.StartReturning(server: server))
             {
                 host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Any(p => p is Pages.ConnectionWarningPopup), "the connection warning shows");
                 host.OnMain(() => Booking.GetMyLocationCommand.Execute(null));
@@ -191,7 +174,7 @@ namespace Driven.Tests
         [Fact]
         public void TheMenuListsEntriesByLoginAndProjectPermissionAndEachOpensItsPage()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 host.WaitUntil(() => Auth.Session != null, "a guest session is signed in");
                 host.OnMain(() =>
@@ -203,13 +186,13 @@ namespace Driven.Tests
 
             var server = DashboardApi.Server.Start(0);
             server.State.FindAccount(Email).CanSeeProjects = false;
-            using (var host = Start(Email, server: server))
+            using (var host = AppHost.StartReturning(Email, server: server))
             {
                 WaitSignedIn(host, "Jane Doe");
                 host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Manage Bookings", "Contact Us", "Legal" }, Menu.PageNames));
             }
 
-            using (var host = Start(Email))
+            using (var host = AppHost.StartReturning(Email))
             {
                 WaitSignedIn(host, "Jane Doe");
                 var opens = new (string Entry, Type Page)[]
@@ -234,7 +217,7 @@ namespace Driven.Tests
         {
             var console = Console.Out;
             var output = new StringWriter();
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 host.OnMain(() => Menu.MenuItemSelectedCommand.Execute("Contact Us"));
                 host.WaitUntil(() => TopModal is Pages.ContactPage, "the contact page opens");
@@ -259,7 +242,7 @@ namespace Driven.Tests
         [Fact]
         public void LegalShowsTheServersTermsWithoutTheSiteChrome()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 host.OnMain(() => Menu.MenuItemSelectedCommand.Execute("Legal"));
                 host.WaitUntil(() => TopModal is Pages.Legal && ((LegalModel)TopModal.BindingContext).WebViewSource != null, "the terms load");
@@ -276,7 +259,7 @@ namespace Driven.Tests
         [Fact]
         public void LoginFromTheBookingScreenStoresTheLoginAndShowsTheProfile()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 var login = OpenLogin(host);
                 host.OnMain(() =>
@@ -300,7 +283,7 @@ namespace Driven.Tests
         [Fact]
         public void LoginAnswersEmptyFieldsWrongDetailsALockOutAndNoNetwork()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 var login = OpenLogin(host);
                 foreach (var (email, password, expected) in new[]
@@ -347,7 +330,7 @@ namespace Driven.Tests
         [Fact]
         public void GuestRegistrationVerifiesTheMobileBySmsAndSignsIn()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 var registration = OpenRegistration(host);
                 host.OnMain(() =>
@@ -387,7 +370,7 @@ namespace Driven.Tests
         [Fact]
         public void CorporateRegistrationVerifiesTheAccountAndSignsIn()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 var registration = OpenRegistration(host);
                 host.OnMain(() =>
@@ -418,7 +401,7 @@ namespace Driven.Tests
         [Fact]
         public void ForgotPasswordSendsTheResetLink()
         {
-            using (var host = Start())
+            using (var host = AppHost.StartReturning())
             {
                 var login = OpenLogin(host);
                 host.OnMain(() => login.ForgotPasswordCommand.Execute(null));
@@ -443,7 +426,7 @@ namespace Driven.Tests
             var server = DashboardApi.Server.Start(0);
             var reset = new PasswordReset { Guid = Guid.NewGuid(), Email = Email, Expires = DateTime.Now.AddHours(1) };
             server.State.PasswordResets.Add(reset);
-            using (var host = Start(server: server, uri: "driven://resetpassword/" + reset.Guid))
+            using (var host = AppHost.StartReturning(server: server, uri: "driven://resetpassword/" + reset.Guid))
             {
                 host.WaitUntil(() => Popup<ResetPasswordPageModel>() != null, "the reset popup opens");
                 host.OnMain(() =>
@@ -463,7 +446,7 @@ namespace Driven.Tests
         [Fact]
         public void LogoutReturnsToAGuestAndForgetsTheLogin()
         {
-            using (var host = Start(Email))
+            using (var host = AppHost.StartReturning(Email))
             {
                 WaitSignedIn(host, "Jane Doe");
                 FormsAppCompatActivity.AlertAnswerer = a => a.Message == AppResources.LogoutConfirmation;
@@ -483,7 +466,7 @@ namespace Driven.Tests
         {
             var server = DashboardApi.Server.Start(0);
             server.State.Settings.RefreshTokenMinutes = 0;
-            using (var host = Start(server: server))
+            using (var host = AppHost.StartReturning(server: server))
             {
                 host.WaitUntil(() => Auth.Session != null, "a guest session is signed in");
                 System.Threading.Thread.Sleep(1000);

@@ -64,10 +64,7 @@ namespace Driven.Tests
             FormsAppCompatActivity.ClearDialogs();
             if (freshInstall)
             {
-                string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
-                Xamarin.Auth.AccountStore.DataFolder = data;
-                CacheStorage.AppDataFolder = data;
-                PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().Clear().Commit();
+                ClearAppData();
             }
 
             var host = new AppHost(server);
@@ -80,6 +77,32 @@ namespace Driven.Tests
                 host.instrumentation.CallActivityOnResume(host.Activity);
             });
             return host;
+        }
+
+        public const string Email = "jane.doe@example.com", Password = "Driven123!";
+
+        /// <summary>
+        /// Starts on fresh app data as a returning user: past the introduction, with the given
+        /// login stored as an earlier run would have left it (none for a guest).
+        /// </summary>
+        public static AppHost StartReturning(string storedEmail = null, string storedPassword = Password, RunningServer server = null, string uri = null)
+        {
+            ClearAppData();
+            StoreSetting("getting_started", true);
+            if (storedEmail != null)
+            {
+                CredentialStorage.AccountStoreRef = Xamarin.Auth.AccountStore.Create();
+                CredentialStorage.Save(storedEmail, storedPassword);
+            }
+            return Start(uri, false, server);
+        }
+
+        private static void ClearAppData()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
+            Xamarin.Auth.AccountStore.DataFolder = data;
+            CacheStorage.AppDataFolder = data;
+            PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().Clear().Commit();
         }
 
         /// <summary>Stores a preference as the app would have on an earlier run.</summary>

@@ -21,15 +21,7 @@ namespace Driven.Tests
         /// <summary>Starts past the introduction, as a guest or with Jane's login stored, with no popup left from an earlier test.</summary>
         private static AppHost Start(bool signedIn, DashboardApi.RunningServer server = null)
         {
-            AppHost.StoreSetting("getting_started", true);
-            Xamarin.Auth.AccountStore.DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
-            CacheStorage.AppDataFolder = Xamarin.Auth.AccountStore.DataFolder;
-            CredentialStorage.AccountStoreRef = Xamarin.Auth.AccountStore.Create();
-            if (signedIn)
-            {
-                CredentialStorage.Save("jane.doe@example.com", "Driven123!");
-            }
-            var host = AppHost.Start(freshInstall: false, server: server);
+            var host = AppHost.StartReturning(signedIn ? AppHost.Email : null, server: server);
             host.OnMain(() => PopupNavigation.Instance.PopAllAsync(false));
             host.WaitUntil(() => Booking.Waypoints[0].Waypoint != null && (!signedIn || Booking.FullClientProfile != null), "the pickup is the current position");
             return host;

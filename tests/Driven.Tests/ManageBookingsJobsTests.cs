@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using Android.App;
-using Android.Preferences;
 using Driven.PageModels;
 using Driven.ResX;
 using Driven.Service;
@@ -26,14 +25,7 @@ namespace Driven.Tests
     {
         private static AppHost StartAsJane()
         {
-            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
-            Xamarin.Auth.AccountStore.DataFolder = data;
-            CacheStorage.AppDataFolder = data;
-            PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().Clear().Commit();
-            AppHost.StoreSetting("getting_started", true);
-            CredentialStorage.AccountStoreRef = Xamarin.Auth.AccountStore.Create();
-            CredentialStorage.Save("jane.doe@example.com", "Driven123!");
-            var host = AppHost.Start(freshInstall: false);
+            var host = AppHost.StartReturning(AppHost.Email);
             var auth = FreshIOC.Container.Resolve<IAuth>();
             host.WaitUntil(() => auth.Session?.IsGuest == false && Xamarin.Forms.Application.Current.MainPage is MasterDetailNavContainer, "the client is signed in");
             return host;

@@ -311,12 +311,7 @@ namespace Driven.Tests
         {
             var server = DashboardApi.Server.Start(0);
             arrange?.Invoke(server.State);
-            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
-            Xamarin.Auth.AccountStore.DataFolder = data;
-            CacheStorage.AppDataFolder = data;
-            Xamarin.Auth.AccountStore.Create().Save(new Xamarin.Auth.Account("jane.doe@example.com", new Dictionary<string, string> { ["Password"] = "Driven123!" }), CredentialStorage.ServiceId);
-            AppHost.StoreSetting("getting_started", true);
-            var host = AppHost.Start(freshInstall: false, server: server);
+            var host = AppHost.StartReturning(AppHost.Email, server: server);
             host.WaitUntil(() => (((App.MainNavigationContainer?.Master as NavigationPage)?.RootPage?.BindingContext as MenuModel)?.PageNames.Contains("Manage Projects")).GetValueOrDefault(), "the menu offers projects");
             return host;
         }
