@@ -294,7 +294,7 @@ namespace Driven.Tests
                     (Email, Password + "unreachable", AppResources.NetworkErrorText)
                 })
                 {
-                    ApiConfiguration.BaseUrl = expected == AppResources.NetworkErrorText ? "http://127.0.0.1:9" : host.Server.BaseUrl;
+                    ApiConfiguration.BaseUrl = expected == AppResources.NetworkErrorText ? "http://127.0.0.1:9" : host.Server.BaseUrl.TrimEnd('/');
                     FormsAppCompatActivity.ClearDialogs();
                     host.OnMain(() =>
                     {
@@ -305,7 +305,7 @@ namespace Driven.Tests
                     host.WaitUntil(() => Alerts.Length > 0 && !login.IsLoading, "the login is answered");
                     Assert.Equal(new[] { expected }, Alerts);
                 }
-                ApiConfiguration.BaseUrl = host.Server.BaseUrl;
+                ApiConfiguration.BaseUrl = host.Server.BaseUrl.TrimEnd('/');
                 host.OnMain(() =>
                 {
                     Assert.Same(login, Popup<LoginNowPageModel>());
