@@ -34,8 +34,7 @@ namespace Driven.Tests
 
         private static MenuModel Menu => (MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext;
 
-        private static MainPageModel Booking => (MainPageModel)((NavigationPage)App.MainNavigationContainer.Pages["Make a Booking"]).RootPage.BindingContext;
-
+        private static MainPageModel Booking => AppHost.Booking;
         private static IAuth Auth => FreshIOC.Container.Resolve<IAuth>();
 
         private static T Popup<T>() where T : class => PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as T;

@@ -81,6 +81,9 @@ namespace Driven.Tests
 
         public const string Email = "jane.doe@example.com", Password = "Driven123!";
 
+        /// <summary>The booking screen's model, the root of the "Make a Booking" page.</summary>
+        public static Driven.PageModels.MainPageModel Booking => (Driven.PageModels.MainPageModel)((Xamarin.Forms.NavigationPage)App.MainNavigationContainer.Pages["Make a Booking"]).RootPage.BindingContext;
+
         /// <summary>
         /// Starts on fresh app data as a returning user: past the introduction, with the given
         /// login stored as an earlier run would have left it (none for a guest).

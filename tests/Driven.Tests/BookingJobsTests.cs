@@ -16,8 +16,7 @@ namespace Driven.Tests
     /// </summary>
     public class BookingJobsTests
     {
-        private static MainPageModel Booking => (MainPageModel)((NavigationPage)App.MainNavigationContainer.Pages["Make a Booking"]).RootPage.BindingContext;
-
+        private static MainPageModel Booking => AppHost.Booking;
         /// <summary>Starts past the introduction, as a guest or with Jane's login stored, with no popup left from an earlier test.</summary>
         private static AppHost Start(bool signedIn, DashboardApi.RunningServer server = null)
         {
