@@ -1,7 +1,10 @@
-// Stand-in for Mono.Android (the Android runtime API): Android.App, Content, Net, OS, Preferences and AndroidX activities; the application context, activity lifecycle, intents and in-memory default shared preferences.
+// Stand-in for Mono.Android (the Android runtime API): Android.App, Content, Net, OS, Preferences and AndroidX activities; the application context, the installed package's manifest, activity lifecycle, intents and default shared preferences kept in a file.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
@@ -27,6 +30,10 @@ namespace Android.Content
         }
 
         public Drawable GetDrawable(int id) => new Drawable(id);
+
+        public PackageManager PackageManager => PackageManager.Installed;
+
+        public string PackageName => PackageManager.Installed.PackageName;
     }
 
     public class Intent : Java.Lang.Object
@@ -80,21 +87,54 @@ namespace Android.Content
         bool Commit();
     }
 
-    // Values live in memory for the life of the process.
+    // Values live in an XML file, as Android keeps them: read at each call, written at each commit.
     sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        static readonly object gate = new object();
+        readonly string path;
+
+        public SharedPreferences(string path)
+        {
+            this.path = path;
+        }
+
+        Dictionary<string, object> Read()
+        {
+            var values = new Dictionary<string, object>();
+            if (!File.Exists(path))
+                return values;
+            foreach (var entry in XDocument.Load(path).Root.Elements())
+            {
+                var name = (string)entry.Attribute("name");
+                switch (entry.Name.LocalName)
+                {
+                    case "string": values[name] = entry.Value; break;
+                    case "int": values[name] = (int)entry.Attribute("value"); break;
+                    case "long": values[name] = (long)entry.Attribute("value"); break;
+                    case "boolean": values[name] = (bool)entry.Attribute("value"); break;
+                }
+            }
+            return values;
+        }
+
+        void Write(Dictionary<string, object> values)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new XElement("map", values.Select(v => v.Value is string text
+                ? new XElement("string", new XAttribute("name", v.Key), text)
+                : new XElement(v.Value is bool ? "boolean" : v.Value is int ? "int" : "long", new XAttribute("name", v.Key), new XAttribute("value", v.Value)))).Save(path);
+        }
 
         public bool Contains(string key)
         {
-            lock (values)
-                return values.ContainsKey(key);
+            lock (gate)
+                return Read().ContainsKey(key);
         }
 
         T Get<T>(string key, T defValue)
         {
-            lock (values)
-                return values.TryGetValue(key, out var value) ? (T)value : defValue;
+            lock (gate)
+                return Read().TryGetValue(key, out var value) ? (T)value : defValue;
         }
 
         public string GetString(string key, string defValue) => Get(key, defValue);
@@ -135,17 +175,17 @@ namespace Android.Content
 
             public bool Commit()
             {
-                lock (owner.values)
+                lock (gate)
                 {
-                    if (clear)
-                        owner.values.Clear();
+                    var values = clear ? new Dictionary<string, object>() : owner.Read();
                     foreach (var change in changes)
                     {
                         if (change.Value == null)
-                            owner.values.Remove(change.Key);
+                            values.Remove(change.Key);
                         else
-                            owner.values[change.Key] = change.Value;
+                            values[change.Key] = change.Value;
                     }
+                    owner.Write(values);
                 }
                 changes.Clear();
                 clear = false;
@@ -157,6 +197,33 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
+    // The system's record of the installed package: the AndroidManifest.xml shipped beside the app.
+    public class PackageManager : Java.Lang.Object
+    {
+        internal static readonly PackageManager Installed = new PackageManager();
+        static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+        readonly XElement manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root;
+
+        internal string PackageName => (string)manifest.Attribute("package");
+
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+        {
+            return new PackageInfo { PackageName = PackageName, VersionName = (string)manifest.Attribute(android + "versionName") };
+        }
+    }
+
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName { get; set; }
+        public string VersionName { get; set; }
+    }
+
+    [Flags]
+    public enum PackageInfoFlags
+    {
+        Activities = 1,
+    }
+
     [Flags]
     public enum ConfigChanges
     {
@@ -182,9 +249,11 @@ namespace Android.Preferences
 {
     public static class PreferenceManager
     {
-        static readonly ISharedPreferences defaults = new SharedPreferences();
+        // The app's data folder, as the account store's; a test may point it elsewhere.
+        public static string DataFolder { get; set; } = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Driven");
 
-        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => defaults;
+        public static ISharedPreferences GetDefaultSharedPreferences(Context context) =>
+            new SharedPreferences(Path.Combine(DataFolder, "shared_prefs", context.PackageName + "_preferences.xml"));
     }
 }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Plugin.DeviceInfo package: what the app reports about itself and the device it runs on.
 using System;
-using System.Reflection;
+using Android.App;
 using Plugin.DeviceInfo.Abstractions;
 
 namespace Plugin.DeviceInfo.Abstractions
@@ -22,8 +22,8 @@ namespace Plugin.DeviceInfo
 
     public class DeviceInfoImplementation
     {
-        // The version of the program that was started, "1.0.0" when there is none; settable by a host or test.
-        public string AppVersion { get; set; } = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? "1.0.0";
+        // The installed app's version, as its package says.
+        public string AppVersion => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
 
         public Platform Platform => Platform.Android;
 

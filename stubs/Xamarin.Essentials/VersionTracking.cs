@@ -1,11 +1,10 @@
-// Stand-in for the Xamarin.Essentials package (device part): the installed app's version.
-using System.Reflection;
+// Stand-in for the Xamarin.Essentials package (device part): the installed app's version, as its package says.
+using Android.App;
 
 namespace Xamarin.Essentials
 {
     public static class VersionTracking
     {
-        // The version of the program that was started, "1.0.0" when there is none; settable by a host or test.
-        public static string CurrentVersion { get; set; } = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? "1.0.0";
+        public static string CurrentVersion => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
     }
 }

@@ -23,12 +23,9 @@ namespace Driven.Tests
     {
         private const string Email = AppHost.Email, Password = AppHost.Password;
 
-        private readonly string appVersion = Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion;
-
         public void Dispose()
         {
             FormsAppCompatActivity.AlertAnswerer = null;
-            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = appVersion;
             PopupNavigation.Instance.PopAllAsync(false).Wait();
         }
 
@@ -109,14 +106,25 @@ namespace Driven.Tests
                 host.WaitUntil(() => CredentialStorage.CheckForStoredLogin() == null, "the refused login is cleared");
                 Assert.False(Auth.HasLoginCredentials);
                 host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Contact Us", "Legal" }, Menu.PageNames));
+                // The start's login and at most one sent alongside it before its answer; none replays a refused one.
+                Assert.InRange(server.State.LogLines.Count(line => line.Contains("wrong password")), 1, 2);
             }
         }
 
         [Fact]
-        public void ANewerVersionOffersTheUpdateAndAMustUpdateOneHasNoWayBack()
+        public void TheShippedVersionIsUpToDateANewerOneOffersTheUpdateAndAMustUpdateOneHasNoWayBack()
         {
-            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.3.0";
             using (var host = AppHost.StartReturning())
+            {
+                var state = host.OnMain(() => FreshIOC.Container.Resolve<IVersion>().Check()).Result;
+                Assert.Equal(Service.Version.VersionState.UpToDate, state);
+                host.OnMain(() => Assert.Equal("1.0", Menu.AppVersion));
+                Assert.Empty(PopupNavigation.Instance.PopupStack);
+            }
+
+            var server = DashboardApi.Server.Start(0);
+            server.State.Settings.LatestVersion = "1.1";
+            using (var host = AppHost.StartReturning(server: server))
             {
                 host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
                 var update = host.OnMain(() => Popup<ConfirmationDialogPopupModel>());
@@ -126,8 +134,9 @@ namespace Driven.Tests
                 host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, "back closes the update popup");
             }
 
-            Plugin.DeviceInfo.CrossDeviceInfo.Current.AppVersion = "1.1.9";
-            using (var host = AppHost.StartReturning())
+            server = DashboardApi.Server.Start(0);
+            server.State.Settings.MustUpdateVersion = "1.0.1";
+            using (var host = AppHost.StartReturning(server: server))
             {
                 host.WaitUntil(() => Popup<ConfirmationDialogPopupModel>() != null, "the update popup opens");
                 var popup = host.OnMain(() => PopupNavigation.Instance.PopupStack.Last());

@@ -60,7 +60,6 @@ namespace Driven.Tests
         {
             server = server ?? DashboardApi.Server.Start(0);
             ApiConfiguration.BaseUrl = server.BaseUrl.TrimEnd('/');
-            Xamarin.Essentials.VersionTracking.CurrentVersion = server.State.Settings.LatestVersion;
             FormsAppCompatActivity.ClearDialogs();
             if (freshInstall)
             {
@@ -100,12 +99,18 @@ namespace Driven.Tests
             return Start(uri, false, server);
         }
 
-        private static void ClearAppData()
+        /// <summary>The app's data folder: its preferences, stored login and cache.</summary>
+        public static string AppData { get; private set; }
+
+        private static void ClearAppData() => UseAppData(Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N")));
+
+        /// <summary>Points the app at a data folder, as a device keeps it from one start to the next.</summary>
+        public static void UseAppData(string data)
         {
-            string data = Path.Combine(Path.GetTempPath(), "driven-tests", Guid.NewGuid().ToString("N"));
+            AppData = data;
             Xamarin.Auth.AccountStore.DataFolder = data;
             CacheStorage.AppDataFolder = data;
-            PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit().Clear().Commit();
+            PreferenceManager.DataFolder = data;
         }
 
         /// <summary>Stores a preference as the app would have on an earlier run.</summary>

@@ -19,9 +19,17 @@ namespace Driven.Tests
                 host.WaitUntil(() => auth.Session != null, "a guest session is signed in");
                 Assert.True(auth.Session.IsGuest);
                 Assert.True(auth.AuthResponse.Success);
+                host.OnMain(() => ((IntroductionModel)Xamarin.Forms.Application.Current.MainPage.BindingContext).SkipCommand.Execute(null));
+                host.WaitUntil(() => Xamarin.Forms.Application.Current.MainPage is MasterDetailNavContainer, "skip opens the app");
             }
 
-            AppHost.StoreSetting("getting_started", true);
+            string kept = AppHost.AppData;
+            using (var host = AppHost.Start())
+            {
+                host.WaitUntil(() => Xamarin.Forms.Application.Current.MainPage?.BindingContext is IntroductionModel, "another fresh install shows the introduction");
+            }
+
+            AppHost.UseAppData(kept);
             using (var host = AppHost.Start(freshInstall: false))
             {
                 host.WaitUntil(() => Xamarin.Forms.Application.Current.MainPage is MasterDetailNavContainer, "the side-menu container shows");

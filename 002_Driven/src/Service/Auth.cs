@@ -58,8 +58,8 @@ namespace Driven.Service
         }
         public async Task<AuthResponse> Do(string email, string password)
         {
-            // The request is kept so that a later Do() can sign in again. Any platform other than
-            // Android is reported as iOS.
+            // The request is kept so that a later Do() can sign in again, unless it is refused. Any
+            // platform other than Android is reported as iOS.
             authRequest = new AuthRequest
             {
                 Email = email,
@@ -82,6 +82,11 @@ namespace Driven.Service
             catch (Exception ex)
             {
                 Logger.AddException(ex, LogLevel.Error);
+            }
+
+            if (response != null && !response.Success)
+            {
+                this.authRequest = null;
             }
 
             if (response != null && response.Success)
