@@ -35,7 +35,7 @@ namespace Driven.Tests
         }
 
         /// <summary>Opens the address popup for a stop, searches and picks the result named.</summary>
-        private static void ChooseAddress(AppHost host, int stop, string search)
+        internal static void ChooseAddress(AppHost host, int stop, string search)
         {
             host.OnMain(() => Booking.ChangeAddressCommand.Execute(Booking.Waypoints[stop - 1]));
             var address = Popup<AddressPageModel>(host);

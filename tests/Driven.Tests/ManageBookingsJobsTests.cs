@@ -121,10 +121,16 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void ABookingFromTheListIsAmendedThenCancelledOnTheServer()
+        public void ABookingFromTheListIsAmendedThenCancelledOnTheServerAndTheBookingInProgressStays()
         {
             using (var host = StartAsJane())
             {
+                host.WaitUntil(() => AppHost.Booking.Waypoints[0].Waypoint != null, "the pickup is the current position");
+                BookingJobsTests.ChooseAddress(host, 2, "Paddington");
+                DateTime inProgress = DateTime.Today.AddDays(1).AddHours(10);
+                host.OnMain(() => AppHost.Booking.PickupDateTime = inProgress);
+                host.Server.State.FindBooking(5005).YourReference = "Client visit";
+
                 var list = OpenBookings(host);
                 int count = host.Server.State.Bookings.Count;
                 host.OnMain(() => list.ViewBookingCommand.Execute(list.Bookings.First(b => b.BookingId == 5005)));
@@ -138,11 +144,16 @@ namespace Driven.Tests
                 host.OnMain(() => ((BillingReferencesModel)PopupNavigation.Instance.PopupStack.Last().BindingContext).DoBillRefsLaterCommand.Execute(null));
                 var confirmation = Model<ConfirmationPageModel>(host);
                 Assert.Equal(5005, confirmation.BookingNumber);
-                Assert.Equal(later, host.Server.State.FindBooking(5005).BookedFor);
+                var amended = host.Server.State.FindBooking(5005);
+                Assert.Equal(later, amended.BookedFor);
+                Assert.Equal(new[] { 101, 102 }, amended.Passengers.Select(p => p.ClientContactId));
+                Assert.Equal("DOE", amended.Nameboard);
+                Assert.Equal("Client visit", amended.YourReference);
                 Assert.Equal(count, host.Server.State.Bookings.Count);
 
                 host.OnMain(() => confirmation.ViewAllBookingsCommand.Execute(null));
                 list = Model<ViewBookingsModel>(host);
+                host.OnMain(() => Assert.Equal(inProgress, AppHost.Booking.IsAsap ? DateTime.MinValue : AppHost.Booking.PickupDateTime));
                 host.OnMain(() => list.ViewBookingCommand.Execute(list.Bookings.First(b => b.BookingId == 5005)));
                 booking = Model<MainPageModel>(host);
                 FormsAppCompatActivity.AlertAnswerer = alert => alert.Message == "Do you want to cancel this booking?";
@@ -161,6 +172,31 @@ namespace Driven.Tests
                 // A cancelled booking does not open.
                 host.OnMain(() => list.ViewBookingCommand.Execute(list.Bookings.Last()));
                 host.OnMain(() => Assert.Same(list, Top().BindingContext));
+
+                // Back on the booking screen, a passenger chosen there prices that screen alone.
+                host.OnMain(() => list.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => Top() == null && !AppHost.Booking.PricingIsBusy, "the booking screen shows, priced");
+                int quotes = host.Server.State.Quotes.Count;
+                host.OnMain(() => AppHost.Booking.OpenPassengerPaymentCommand.Execute(null));
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext is PassengerPaymentPageModel, "the passenger popup opens");
+                host.OnMain(() => ((PassengerPaymentPageModel)PopupNavigation.Instance.PopupStack.Last().BindingContext).ConfirmCommand.Execute(null));
+                host.WaitUntil(() => PopupNavigation.Instance.PopupStack.Count == 0 && !AppHost.Booking.PricingIsBusy, "the booking screen is priced again");
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(quotes + 1, host.Server.State.Quotes.Count);
+
+                // A logout reaches the booking screens still open: the closed amend screens no longer listen.
+                FormsAppCompatActivity.AlertAnswerer = alert => alert.Message == AppResources.LogoutConfirmation;
+                try
+                {
+                    host.OnMain(() => ((MenuModel)((NavigationPage)App.MainNavigationContainer.Master).CurrentPage.BindingContext).LogoutCommand.Execute(null));
+                    host.WaitUntil(() => AppHost.Booking.FullClientProfile == null && !AppHost.Booking.PricingIsBusy, "the booking screen is priced for a guest");
+                }
+                finally
+                {
+                    FormsAppCompatActivity.AlertAnswerer = null;
+                }
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(quotes + 2, host.Server.State.Quotes.Count);
             }
         }
 

@@ -36,6 +36,15 @@ namespace Driven.PageModels
         private int addressSequenceNumber;
         private int profileRequestNumber;
         private PricingRequest pricingRequest;
+        private List<BookingPassenger> loadedPassengers;
+        private ulong? loadedPassengerHashcode;
+        private string clientReference;
+
+        /// <summary>
+        /// The booking screen that last opened a popup or made a booking: the one that takes their
+        /// results.
+        /// </summary>
+        private static MainPageModel resultsTo;
 
         private ObservableCollection<WaypointViewModel> waypoints;
         private FullClientProfile fullClientProfile;
@@ -253,7 +262,7 @@ namespace Driven.PageModels
             });
             CancelBookingCommand = new Command(async () => await CancelBooking());
 
-            MessagingCenter.Subscribe<Pages.MainPage>(this, "UseCurrentLocation", sender => page?.EnableMyLocation());
+            MessagingCenter.Subscribe<Pages.MainPage>(this, "UseCurrentLocation", sender => { if (sender == page) page.EnableMyLocation(); });
             MessagingCenter.Subscribe<AddressPageModel>(this, "UseCurrentLocation", async sender =>
             {
                 if (sender == openAddressPageModel)
@@ -261,16 +270,17 @@ namespace Driven.PageModels
                     await UseCurrentLocation(addressSequenceNumber);
                 }
             });
-            MessagingCenter.Subscribe<ConfirmationPageModel>(this, "ResetScreen", sender => ResetScreen(true));
-            MessagingCenter.Subscribe<ConfirmationPageModel>(this, "ResetScreenNoCurrentLocation", sender => ResetScreen(false));
-            MessagingCenter.Subscribe<Waypoint>(this, "UpdateFromBookingConfirmation", SetWaypoint);
-            MessagingCenter.Subscribe<Waypoint>(this, "Update", AddFlightDetails);
-            MessagingCenter.Subscribe<FullClientProfile>(this, "ClientProfile", profile =>
+            MessagingCenter.Subscribe<ConfirmationPageModel>(this, "ResetScreen", Mine<ConfirmationPageModel>(sender => ResetScreen(true)));
+            MessagingCenter.Subscribe<ConfirmationPageModel>(this, "ResetScreenNoCurrentLocation", Mine<ConfirmationPageModel>(sender => ResetScreen(false)));
+            MessagingCenter.Subscribe<Waypoint>(this, "UpdateFromBookingConfirmation", Mine<Waypoint>(SetWaypoint));
+            MessagingCenter.Subscribe<Waypoint>(this, "Update", Mine<Waypoint>(AddFlightDetails));
+            MessagingCenter.Subscribe<FullClientProfile>(this, "ClientProfile", Mine<FullClientProfile>(profile =>
             {
                 FullClientProfile = profile;
                 UpdatePrices();
-            });
-            App.RefreshedClientProfile += async (sender, e) => await LoadProfile();
+            }));
+            App.RefreshedClientProfile += RefreshedClientProfile;
+            Application.Current.ModalPopped += StopListeningOnceClosed;
 
             ResetScreen(true);
         }
@@ -292,6 +302,17 @@ namespace Driven.PageModels
 
             ResetScreen(false);
             BookingId = booking.BookingId;
+            clientReference = booking.YourReference;
+            loadedPassengers = booking.Passengers;
+            if (FullClientProfile != null)
+            {
+                // The screen starts from the booking's own lead passenger, nameboard and payment.
+                var lead = booking.Passengers?.FirstOrDefault(p => p.IsLead) ?? booking.Passengers?.FirstOrDefault();
+                FullClientProfile.SelectedPassengerHashcode = FullClientProfile.Passengers.FirstOrDefault(p => p.ClientContactId == lead?.ClientContactId)?.Hashcode ?? FullClientProfile.SelectedPassengerHashcode;
+                FullClientProfile.Nameboard = booking.Nameboard;
+                FullClientProfile.PaymentOptionChosen = (PaymentOptionSelection)(int)booking.PaymentOption;
+                loadedPassengerHashcode = FullClientProfile.SelectedPassengerHashcode;
+            }
             foreach (var waypoint in booking.Waypoints.OrderBy(w => w.SequenceNo))
             {
                 SetWaypoint(waypoint);
@@ -320,6 +341,45 @@ namespace Driven.PageModels
         public void SetPage(Pages.MainPage page)
         {
             this.page = page;
+        }
+
+        /// <summary>
+        /// A result handler that acts only on the screen the result is for.
+        /// </summary>
+        private Action<T> Mine<T>(Action<T> handler)
+        {
+            return value =>
+            {
+                if (resultsTo == this)
+                {
+                    handler(value);
+                }
+            };
+        }
+
+        private async void RefreshedClientProfile(object sender, EventArgs e)
+        {
+            await LoadProfile();
+        }
+
+        /// <summary>
+        /// A booking screen that has been closed stops listening.
+        /// </summary>
+        private void StopListeningOnceClosed(object sender, ModalPoppedEventArgs e)
+        {
+            if (CurrentPage == null || (e.Modal != CurrentPage && (e.Modal as NavigationPage)?.RootPage != CurrentPage))
+            {
+                return;
+            }
+            Application.Current.ModalPopped -= StopListeningOnceClosed;
+            App.RefreshedClientProfile -= RefreshedClientProfile;
+            MessagingCenter.Unsubscribe<Pages.MainPage>(this, "UseCurrentLocation");
+            MessagingCenter.Unsubscribe<AddressPageModel>(this, "UseCurrentLocation");
+            MessagingCenter.Unsubscribe<ConfirmationPageModel>(this, "ResetScreen");
+            MessagingCenter.Unsubscribe<ConfirmationPageModel>(this, "ResetScreenNoCurrentLocation");
+            MessagingCenter.Unsubscribe<Waypoint>(this, "UpdateFromBookingConfirmation");
+            MessagingCenter.Unsubscribe<Waypoint>(this, "Update");
+            MessagingCenter.Unsubscribe<FullClientProfile>(this, "ClientProfile");
         }
 
         public void SendViewIsAppearing()
@@ -367,6 +427,8 @@ namespace Driven.PageModels
             routeRequestNumber++;
             PricingIsBusy = false;
             BookingId = 0;
+            loadedPassengers = null;
+            clientReference = null;
             Waypoints = new ObservableCollection<WaypointViewModel>
             {
                 new WaypointViewModel { SequenceNumber = 1, MaxSequenceNumber = 2, Mode = useCurrentLocation ? WaypointMode.CurrentLocation : WaypointMode.Address },
@@ -602,6 +664,7 @@ namespace Driven.PageModels
             });
             var model = (EditAddressModel)popup.BindingContext;
             awaitingFlight = true;
+            resultsTo = this;
             model.AddAdditionalWaypoint += async (sender, after) =>
             {
                 var added = new WaypointViewModel { Mode = WaypointMode.Address };
@@ -842,6 +905,7 @@ namespace Driven.PageModels
 
         private async Task PushPopup<T>(object init) where T : FreshBasePageModel
         {
+            resultsTo = this;
             await App.MainNavigationContainer.PushPopup((PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<T>(init), App.UsePopupAnimations);
         }
 
@@ -906,7 +970,8 @@ namespace Driven.PageModels
                 VehicleTaxAmount = detail.Tax,
                 VehicleTotalAmount = detail.Total,
                 ClientContactId = FullClientProfile.Profile.ClientContactId,
-                Passengers = new List<BookingPassenger> { passenger },
+                Passengers = loadedPassengers != null && FullClientProfile.SelectedPassengerHashcode == loadedPassengerHashcode ? loadedPassengers : new List<BookingPassenger> { passenger },
+                ClientRefNoCd = clientReference,
                 Nameboard = FullClientProfile.Nameboard,
                 ReservationId = BookingId,
                 VoucherCode = Voucher?.VoucherCode,
@@ -950,6 +1015,7 @@ namespace Driven.PageModels
                 OnwardNote = result.ConfirmationMessage != null && result.ConfirmationMessage.DisplayMessage ? result.ConfirmationMessage.Message : null
             });
             ResetScreen(true);
+            resultsTo = this;
             await App.MainNavigationContainer.PushPage(confirmation, true);
         }
 

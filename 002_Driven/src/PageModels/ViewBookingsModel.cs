@@ -231,9 +231,6 @@ namespace Driven.PageModels
                     return;
                 }
 
-                // This resolves the page model once and throws the result away. The next line
-                // resolves it again for the page that is actually pushed.
-                FreshPageModelResolver.ResolvePageModel<MainPageModel>(fullBooking);
                 await App.MainNavigationContainer.PushPage(FreshPageModelResolver.ResolvePageModel<MainPageModel>(fullBooking), true, true);
 
                 Refreshing = false;
