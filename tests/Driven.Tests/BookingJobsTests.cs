@@ -207,6 +207,26 @@ namespace Driven.Tests
                 Assert.False(host.OnMain(() => Booking.IsAsap));
                 Assert.False(host.OnMain(() => Booking.CheckIfUserCanChangeDateTime()).Result);
 
+                // The flight changed from the stop's edit popup; an instruction typed after it is the stop's.
+                host.OnMain(() => Booking.EditWaypointCommand.Execute(Booking.Waypoints[0]));
+                var edit = Popup<EditAddressModel>(host);
+                host.OnMain(() => edit.OpenFlightSearchCommand.Execute(null));
+                flight = Popup<FlightSearchModel>(host);
+                host.OnMain(() => { flight.Date = DateTime.Today.AddDays(1); flight.FlightCode = "BA117"; flight.SearchFlightCommand.Execute(null); });
+                host.WaitUntil(() => flight.PageMode == 2, "the flight is found");
+                host.OnMain(() => { flight.AddPickupDelayCommand.Execute(null); flight.PickupDelaySelectedIndex = 1; flight.SelectFlightCommand.Execute(null); });
+                arrival = host.OnMain(() => flight.SingleResult.Flight.ArrivalTime);
+                host.WaitUntil(() => edit.FlightCode == "BA117" && Booking.PickupDateTime == arrival.AddMinutes(15), "the edit popup and the screen have the changed flight");
+                host.OnMain(() => { edit.Waypoint.PickupInstruction = "Meet at arrivals"; edit.BackButtonCommand.Execute(null); });
+                ChooseAddress(host, 2, "Paddington");
+                ChooseVehicle(host, 62);
+                Book(host);
+                var pickup = host.Server.State.Bookings.Last().Waypoints[0];
+                Assert.Equal(15, pickup.HoldOffMinutes);
+                Assert.Equal("Meet at arrivals", pickup.PickupInstruction);
+                host.OnMain(() => Confirmation.BackButtonCommand.Execute(null));
+                host.WaitUntil(() => Confirmation == null, "the confirmation closes");
+
                 host.OnMain(() => Booking.ChangeAddressCommand.Execute(Booking.Waypoints[1]));
                 address = Popup<AddressPageModel>(host);
                 host.OnMain(() => address.SearchText = "Heathrow");
@@ -302,8 +322,9 @@ namespace Driven.Tests
                 Assert.True(refs.ShowPersonalBookingOption && refs.IsPersonalBooking && !refs.ShowBillingReferences);
                 host.OnMain(() => refs.ToggleIsPersonalCommand.Execute(null));
                 Assert.True(refs.ShowBillingReferences && refs.ShowEnterLaterButton);
-                host.OnMain(() => refs.DoBillRefsLaterCommand.Execute(null));
-                host.WaitUntil(() => Confirmation != null, "the confirmation shows");
+                host.OnMain(() => refs.ToggleIsPersonalCommand.Execute(null));
+                host.OnMain(() => refs.SaveBillRefsCommand.Execute(null));
+                host.WaitUntil(() => Confirmation != null, "the personal booking is confirmed without its hidden references");
                 Assert.Equal(PaymentOptionLookup.BookersPersonalCard, host.Server.State.Bookings.Last().PaymentOption);
             }
         }
@@ -381,11 +402,12 @@ namespace Driven.Tests
                 host.OnMain(() => { voucher.VoucherCode = " welcome10 "; voucher.CheckVoucherCommand.Execute(null); });
                 host.WaitUntil(() => Booking.Voucher != null && PopupNavigation.Instance.PopupStack.Count == 0, "the voucher is accepted and the popup closes");
                 Assert.Equal("WELCOME10", host.OnMain(() => Booking.VoucherText));
-                Assert.Equal("£" + (total - Booking.Voucher.DiscountTotal).ToString("0.00"), host.OnMain(() => Booking.PriceText));
+                string shown = host.OnMain(() => Booking.PriceText);
                 Book(host);
                 var booking = host.Server.State.Bookings.Last();
                 Assert.Equal("WELCOME10", booking.VoucherCode);
-                Assert.True(booking.PricingDetail.SubTotal < total);
+                Assert.True(booking.PricingDetail.Total < total);
+                Assert.Equal("£" + booking.PricingDetail.Total.ToString("0.00"), shown);
             }
         }
 
@@ -507,6 +529,7 @@ namespace Driven.Tests
                 host.WaitUntil(() => vehicles.VehiclesAndPrices?.Count == 6 && !vehicles.NoNetwork, "the retry lists the vehicles");
                 host.OnMain(() => vehicles.ChooseVehicleCommand.Execute(null));
                 host.WaitUntil(() => Booking.VehicleOption != null, "the first vehicle is chosen");
+                Assert.True(host.OnMain(() => Booking.VehicleSelectionEnabled));
 
                 host.OnMain(() => Booking.PickupDateTime = DateTime.Now.AddHours(-2));
                 host.WaitUntil(() => Booking.VehicleOption == null && !Booking.VehicleSelectionEnabled && FormsAppCompatActivity.Alerts.Any(a => a.Message == "The pickup time is in the past."), "the server's refusal is shown and the vehicle cleared");

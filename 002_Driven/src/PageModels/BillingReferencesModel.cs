@@ -166,7 +166,8 @@ namespace Driven.PageModels
             foreach(var billRef in BillingRefs)
             {
                 BillingReferenceHelper helper = new BillingReferenceHelper(billRef);
-                bool isValid = helper.Validate();
+                // References hidden for a personal booking are not required.
+                bool isValid = IsPersonalBooking || helper.Validate();
                 // valid is combined with &= rather than stopping at the first failure, so every
                 // reference still gets validated and saved.
                 valid &= isValid;

@@ -691,8 +691,9 @@ namespace Driven.PageModels
         }
 
         /// <summary>
-        /// The flight search's result: the stop at its SequenceNo becomes that flight, and a
-        /// pickup's time becomes the landing time plus the chosen delay.
+        /// The flight search's result: the waypoint it sends becomes the stop at its SequenceNo,
+        /// as the stop's edit popup takes it too, keeping the rest of the old stop; a pickup's
+        /// time becomes the landing time plus the chosen delay.
         /// </summary>
         private void AddFlightDetails(Waypoint flightDetails)
         {
@@ -702,19 +703,22 @@ namespace Driven.PageModels
             }
             awaitingFlight = false;
 
-            var viewModel = Waypoints[flightDetails.SequenceNo - 1];
-            var waypoint = viewModel.Waypoint ?? new Waypoint { SequenceNo = flightDetails.SequenceNo };
-            waypoint.Flight = flightDetails.Flight;
-            waypoint.HoldOffMinutes = flightDetails.HoldOffMinutes;
-            waypoint.Location = flightDetails.Location ?? waypoint.Location;
-            waypoint.Type = WaypointType.Flight;
+            var old = Waypoints[flightDetails.SequenceNo - 1].Waypoint ?? new Waypoint();
+            flightDetails.Location = flightDetails.Location ?? old.Location;
+            flightDetails.Description = old.Description;
+            flightDetails.Address = old.Address;
+            flightDetails.Airport = old.Airport;
+            flightDetails.PickupInstruction = old.PickupInstruction;
+            flightDetails.LinkedPassengers = old.LinkedPassengers;
+            flightDetails.ReservationTransferId = old.ReservationTransferId;
+            flightDetails.Type = WaypointType.Flight;
             if (flightDetails.SequenceNo == 1)
             {
                 pickupDateTime = flightDetails.Flight.ArrivalTime.AddMinutes(flightDetails.HoldOffMinutes);
                 IsAsap = false;
                 RaisePropertyChanged(nameof(PickupDateTime));
             }
-            SetWaypoint(waypoint);
+            SetWaypoint(flightDetails);
         }
 
         private bool AllStopsSet => Waypoints.All(w => w.Waypoint?.Location != null);
@@ -863,7 +867,11 @@ namespace Driven.PageModels
                 return;
             }
             var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<VehicleSelectionPageModel>(new VehicleSelectionInit(pricingRequest, PricingResponse?.Validation != null ? PricingResponse : null));
-            ((VehicleSelectionPageModel)popup.BindingContext).VehicleChosen += (sender, e) => VehicleOption = e.Vehicle;
+            ((VehicleSelectionPageModel)popup.BindingContext).VehicleChosen += (sender, e) =>
+            {
+                VehicleOption = e.Vehicle;
+                VehicleSelectionEnabled = true;
+            };
             await App.MainNavigationContainer.PushPopup(popup, App.UsePopupAnimations);
         }
 

@@ -69,7 +69,8 @@ namespace DashboardApi
             return response;
         }
 
-        // null when the code is unknown or not valid on the pickup date.
+        // null when the code is unknown or not valid on the pickup date. The discount figures are the amounts
+        // taken off the sub-total, the tax and the total, as makeoramend takes them off the price.
         public VoucherResponse CheckVoucher([FromBody] VoucherRequest request)
         {
             var voucher = State.FindVoucher(request?.VoucherCode, request?.PickupWhen ?? DateTime.Now);
@@ -77,17 +78,16 @@ namespace DashboardApi
             {
                 return null;
             }
-            decimal amount = Math.Round(request.Value * voucher.DiscountPercent / 100, 2);
-            decimal subTotal = request.Value - amount;
-            decimal tax = request.Tax ? Math.Round(subTotal * State.Settings.TaxRate / 100, 2) : 0;
+            decimal subTotal = Math.Round(request.Value * (100 - voucher.DiscountPercent) / 100, 2);
+            decimal tax = request.Tax ? Math.Round(request.Value * State.Settings.TaxRate / 100, 2) - Math.Round(subTotal * State.Settings.TaxRate / 100, 2) : 0;
             return new VoucherResponse
             {
                 VoucherCode = voucher.Code,
                 DiscountPercent = voucher.DiscountPercent,
-                DiscountAmount = amount,
-                DiscountSubTotal = subTotal,
+                DiscountAmount = request.Value - subTotal,
+                DiscountSubTotal = request.Value - subTotal,
                 DiscountTax = tax,
-                DiscountTotal = subTotal + tax
+                DiscountTotal = request.Value - subTotal + tax
             };
         }
 
