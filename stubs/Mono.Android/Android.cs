@@ -87,22 +87,17 @@ namespace Android.Content
         bool Commit();
     }
 
-    // Values live in an XML file, as Android keeps them: read at each call, written at each commit.
+    // Values live in memory and in an XML file, as Android keeps them: read once, written at each commit.
     sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
-        static readonly object gate = new object();
         readonly string path;
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
         public SharedPreferences(string path)
         {
             this.path = path;
-        }
-
-        Dictionary<string, object> Read()
-        {
-            var values = new Dictionary<string, object>();
             if (!File.Exists(path))
-                return values;
+                return;
             foreach (var entry in XDocument.Load(path).Root.Elements())
             {
                 var name = (string)entry.Attribute("name");
@@ -114,10 +109,9 @@ namespace Android.Content
                     case "boolean": values[name] = (bool)entry.Attribute("value"); break;
                 }
             }
-            return values;
         }
 
-        void Write(Dictionary<string, object> values)
+        void Write()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             new XElement("map", values.Select(v => v.Value is string text
@@ -127,14 +121,14 @@ namespace Android.Content
 
         public bool Contains(string key)
         {
-            lock (gate)
-                return Read().ContainsKey(key);
+            lock (values)
+                return values.ContainsKey(key);
         }
 
         T Get<T>(string key, T defValue)
         {
-            lock (gate)
-                return Read().TryGetValue(key, out var value) ? (T)value : defValue;
+            lock (values)
+                return values.TryGetValue(key, out var value) ? (T)value : defValue;
         }
 
         public string GetString(string key, string defValue) => Get(key, defValue);
@@ -175,17 +169,18 @@ namespace Android.Content
 
             public bool Commit()
             {
-                lock (gate)
+                lock (owner.values)
                 {
-                    var values = clear ? new Dictionary<string, object>() : owner.Read();
+                    if (clear)
+                        owner.values.Clear();
                     foreach (var change in changes)
                     {
                         if (change.Value == null)
-                            values.Remove(change.Key);
+                            owner.values.Remove(change.Key);
                         else
-                            values[change.Key] = change.Value;
+                            owner.values[change.Key] = change.Value;
                     }
-                    owner.Write(values);
+                    owner.Write();
                 }
                 changes.Clear();
                 clear = false;
@@ -252,8 +247,19 @@ namespace Android.Preferences
         // The app's data folder, as the account store's; a test may point it elsewhere.
         public static string DataFolder { get; set; } = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Driven");
 
-        public static ISharedPreferences GetDefaultSharedPreferences(Context context) =>
-            new SharedPreferences(Path.Combine(DataFolder, "shared_prefs", context.PackageName + "_preferences.xml"));
+        // One instance per file, as the system keeps it for the life of the process.
+        static readonly Dictionary<string, ISharedPreferences> files = new Dictionary<string, ISharedPreferences>();
+
+        public static ISharedPreferences GetDefaultSharedPreferences(Context context)
+        {
+            var path = Path.Combine(DataFolder, "shared_prefs", context.PackageName + "_preferences.xml");
+            lock (files)
+            {
+                if (!files.TryGetValue(path, out var preferences))
+                    files[path] = preferences = new SharedPreferences(path);
+                return preferences;
+            }
+        }
     }
 }
 

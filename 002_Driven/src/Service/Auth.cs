@@ -84,11 +84,6 @@ namespace Driven.Service
                 Logger.AddException(ex, LogLevel.Error);
             }
 
-            if (response != null && !response.Success)
-            {
-                this.authRequest = null;
-            }
-
             if (response != null && response.Success)
             {
                 AuthResponse = response;
@@ -107,6 +102,10 @@ namespace Driven.Service
                 {
                     return await FreshIOC.Container.Resolve<IProfile>().UpdateDeviceDetails();
                 }).ContinueWith((e) => { Logger.AddException(e.Exception, LogLevel.Error); }, TaskContinuationOptions.OnlyOnFaulted);
+            }
+            else if (response != null)
+            {
+                this.authRequest = null;
             }
             
             return response;

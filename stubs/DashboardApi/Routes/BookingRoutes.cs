@@ -79,15 +79,16 @@ namespace DashboardApi
                 return null;
             }
             decimal subTotal = Math.Round(request.Value * (100 - voucher.DiscountPercent) / 100, 2);
+            decimal amount = request.Value - subTotal;
             decimal tax = request.Tax ? Math.Round(request.Value * State.Settings.TaxRate / 100, 2) - Math.Round(subTotal * State.Settings.TaxRate / 100, 2) : 0;
             return new VoucherResponse
             {
                 VoucherCode = voucher.Code,
                 DiscountPercent = voucher.DiscountPercent,
-                DiscountAmount = request.Value - subTotal,
-                DiscountSubTotal = request.Value - subTotal,
+                DiscountAmount = amount,
+                DiscountSubTotal = amount,
                 DiscountTax = tax,
-                DiscountTotal = request.Value - subTotal + tax
+                DiscountTotal = amount + tax
             };
         }
 
