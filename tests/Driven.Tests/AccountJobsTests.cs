@@ -106,8 +106,6 @@ namespace Driven.Tests
                 host.WaitUntil(() => CredentialStorage.CheckForStoredLogin() == null, "the refused login is cleared");
                 Assert.False(Auth.HasLoginCredentials);
                 host.OnMain(() => Assert.Equal(new[] { "Make a Booking", "Contact Us", "Legal" }, Menu.PageNames));
-                // The start's login and at most one sent alongside it before its answer; none replays a refused one.
-                Assert.InRange(server.State.LogLines.Count(line => line.Contains("wrong password")), 1, 2);
             }
         }
 

@@ -339,7 +339,8 @@ namespace Driven.Tests
                 host.OnMain(() => payment.AddBusinessCard.Execute(null));
                 var card = Popup<AddNewCardModel>(host);
                 var account = host.Server.State.FindAccount("jane.doe@example.com");
-                host.WaitUntil(() => account.SetupIntentSecrets.Count == 1, "a setup intent is started on the server");
+                var secret = typeof(AddNewCardModel).GetField("clientSecret", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                host.WaitUntil(() => account.SetupIntentSecrets.Count == 1 && secret.GetValue(card) != null, "a setup intent is started and its secret handed to the screen");
                 string requested = null;
                 host.OnMain(() =>
                 {
@@ -517,13 +518,15 @@ namespace Driven.Tests
         {
             using (var host = Start(signedIn: true))
             {
+                ChooseAddress(host, 2, "Paddington");
+                host.WaitUntil(() => Booking.VehicleSelectionEnabled, "prices are in");
                 var classes = host.Server.State.VehicleClasses;
                 host.Server.State.VehicleClasses = null;
-                ChooseAddress(host, 2, "Paddington");
+                host.OnMain(() => Booking.PickupDateTime = DateTime.Now.AddHours(3));
+                host.WaitUntil(() => !Booking.VehicleSelectionEnabled && !Booking.PricingIsBusy, "the screen's prices fail");
                 host.OnMain(() => Booking.OpenVehicleSelectionCommand.Execute(null));
                 var vehicles = Popup<VehicleSelectionPageModel>(host);
                 host.WaitUntil(() => vehicles.NoNetwork && !vehicles.PricingIsBusy, "the failed prices are reported");
-                Assert.False(host.OnMain(() => Booking.VehicleSelectionEnabled));
                 host.Server.State.VehicleClasses = classes;
                 host.OnMain(() => vehicles.RetryGetPricesCommand.Execute(null));
                 host.WaitUntil(() => vehicles.VehiclesAndPrices?.Count == 6 && !vehicles.NoNetwork, "the retry lists the vehicles");

@@ -145,6 +145,10 @@ namespace Driven.Tests
             var refused = await auth.Do("jane.doe@example.com", "wrong");
             Assert.False(refused.Success);
             Assert.Null(auth.Session);
+            // A refused login is not kept for a replay: the next call signs in as a guest.
+            Assert.False(auth.HasLoginCredentials);
+            Assert.NotEmpty(await address.GetAirports(auth));
+            Assert.Single(SentTo("/token/auth"));
 
             await auth.Do("jane.doe@example.com", "Driven123!");
             var session = auth.Session;
