@@ -787,23 +787,22 @@ namespace Driven.PageModels
 
         private void ZoomToBounds()
         {
-            // Reads Pins from the calling thread, so adds still queued on the main thread are not
-            // yet included.
-            List<Position> positions = new List<Position>();
-
-            foreach (var pin in Pins)
-            {
-                positions.Add(pin.Position);
-            }
-
-            if (positions.Count == 0)
-            {
-                return;
-            }
-
-
+            // Pins are read on the main thread, where they change, so the adds queued there
+            // before this call are included.
             Device.BeginInvokeOnMainThread(() =>
             {
+                List<Position> positions = new List<Position>();
+
+                foreach (var pin in Pins)
+                {
+                    positions.Add(pin.Position);
+                }
+
+                if (positions.Count == 0)
+                {
+                    return;
+                }
+
                 // The 100 is padding around the bounds, so edge pins are not drawn at the screen
                 // edge.
                 var update = CameraUpdateFactory.NewBounds(Bounds.FromPositions(positions), 100);
