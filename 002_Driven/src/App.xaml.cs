@@ -330,9 +330,9 @@ namespace Driven
             if (diff.TotalMinutes >= 2)
             {
                 mainNav = (NavigationPage)MainNavigationContainer.GetPage("Make a Booking");
-                // Uses the page on top of the stack, not the root, and casts its BindingContext.
-                // Whatever page is on top must be bound to a MainPageModel.
-                MainPageModel mainPageVm = (MainPageModel)mainNav.CurrentPage.BindingContext;
+                // Uses the root page of the stack, not the page on top, and casts its BindingContext.
+                // The root page must be bound to a MainPageModel.
+                MainPageModel mainPageVm = (MainPageModel)mainNav.RootPage.BindingContext;
                 bool progress = mainPageVm.CheckForBookingProgress();
                 if (progress)
                 {
