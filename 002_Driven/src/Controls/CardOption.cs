@@ -101,8 +101,8 @@ namespace Driven.Controls
             var cardOption = (CardOption)bindable;
 
             // Until Card is first set, both labels stay empty.
-            cardOption.cardDetailLabel.Text = ((CardDetails)newValue).Detail;
-            cardOption.cardNameLabel.Text = ((CardDetails)newValue).NameOnCard;
+            cardOption.cardDetailLabel.Text = ((CardDetails)newValue)?.Detail;
+            cardOption.cardNameLabel.Text = ((CardDetails)newValue)?.NameOnCard;
         }
     }
 }
