@@ -265,7 +265,8 @@ namespace Driven
             var pageIndex = _pagesInner.FindIndex(
                 o => o.GetModel().GetType().FullName == typeof(T).FullName);
             _listView.SelectedItem = _pageNames[pageIndex];
-            var page = (Detail as NavigationPage).CurrentPage;
+            NavigateToPage(_pageNames[pageIndex]);
+            var page = _pagesInner[pageIndex];
             return Task.FromResult(page.GetModel());
         }
 
