@@ -359,12 +359,17 @@ namespace Driven.PageModels
             try
             {
                 // A failed profile load is only logged. ClientProfile then stays null or stale,
-                // and the loop below dereferences it.
+                // and setup stops below when it is null.
                 ClientProfile = await profileService.GetProfile();
             }
             catch(Exception e)
             {
                 Logger.AddException(e, LogLevel.Error);
+            }
+
+            if(ClientProfile == null)
+            {
+                return;
             }
 
             BillingRefs = new ObservableCollection<BillingRefDisplayModel>();
@@ -412,11 +417,15 @@ namespace Driven.PageModels
                 if(billRef.Type == BillingReferenceType.List1 || billRef.Type == BillingReferenceType.List2)
                 {
                     int listId = (int)GetBillingRefDataAt(billRef.Level, true);
-                    // A stored id of 0 or less means nothing chosen. First throws if the stored id
-                    // is missing from Listing.
+                    // A stored id of 0 or less means nothing chosen. A stored id missing from
+                    // Listing is ignored.
                     if(listId > 0)
                     {
-                        billRef.ListCapture = billRef.Listing.First(l => l.Id == listId);
+                        var storedItem = billRef.Listing.FirstOrDefault(l => l.Id == listId);
+                        if(storedItem != null)
+                        {
+                            billRef.ListCapture = storedItem;
+                        }
                     }
                 }
                 else
