@@ -209,7 +209,7 @@ namespace Driven.PageModels
                 }
 
                 //Otherwise add the page if its not protected
-                if (!pageDetail.OnlyLoggedIn)
+                if (!pageDetail.OnlyLoggedIn && !pageDetail.SeeProjects)
                 {
                     PageNames.Add(pageDetail.Name);
                 }
