@@ -276,11 +276,11 @@ namespace Driven.PageModels
                 }
                 else if (value == PaymentOptionSelection.PaxBusinessCard) //if business card chosen, make sure there actually is a business card made
                 {
-                    valid = !string.IsNullOrEmpty(ClientProfile.GetSelectedPassenger().Cards.FirstOrDefault(c => c.CardSlot == 0)?.Detail);
+                    valid = !string.IsNullOrEmpty(ClientProfile.GetSelectedPassenger().Cards?.FirstOrDefault(c => c.CardSlot == 0)?.Detail);
                 }
                 else if (value == PaymentOptionSelection.PaxPersonalCard) //if personal card chosen, make sure there actually is a personal card made
                 {
-                    valid = !string.IsNullOrEmpty(ClientProfile.GetSelectedPassenger().Cards.FirstOrDefault(c => c.CardSlot == 1)?.Detail);
+                    valid = !string.IsNullOrEmpty(ClientProfile.GetSelectedPassenger().Cards?.FirstOrDefault(c => c.CardSlot == 1)?.Detail);
                 }
                 else //other 'normal' settings
                 {
@@ -383,8 +383,8 @@ namespace Driven.PageModels
                 CanSwipe = true;
 
                 //show correct passenger cards (if any) - only if a passenger is selected tho. otherwise stick to current values
-                PassengerBusinessCard = ClientProfile.GetSelectedPassenger().Cards.Find(c => c.CardSlot == 0);
-                PassengerPersonalCard = ClientProfile.GetSelectedPassenger().Cards.Find(c => c.CardSlot == 1);
+                PassengerBusinessCard = ClientProfile.GetSelectedPassenger().Cards?.Find(c => c.CardSlot == 0);
+                PassengerPersonalCard = ClientProfile.GetSelectedPassenger().Cards?.Find(c => c.CardSlot == 1);
                 // These computed properties have no setter to raise change notification, so the
                 // binding is told directly after the cards change.
                 RaisePropertyChanged("PaxHasPersonalCard");
