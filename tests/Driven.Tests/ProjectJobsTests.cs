@@ -129,14 +129,21 @@ namespace Driven.Tests
                 });
 
                 host.Server.State.FindBooking(5101).Driver.Name = "Ann Other";
+                host.Server.State.FindBooking(5101).ShowDetails = false;
                 host.OnMain(() => model.RefreshCommand.Execute(null));
                 host.WaitUntil(() => !model.IsRefreshing, "the booking refreshes");
                 host.OnMain(() =>
                 {
                     Assert.Equal("Ann Other", model.Booking.Driver.Name);
+                    Assert.True(model.Booking.ShowDetails);
                     Assert.False(model.ShowOutOfDateMessage);
-                    model.TrackCommand.Execute(null);
                 });
+
+                ApiConfiguration.BaseUrl = "http://127.0.0.1:9";
+                host.OnMain(() => model.RefreshCommand.Execute(null));
+                host.WaitUntil(() => !model.IsRefreshing, "a refresh without the network ends");
+                ApiConfiguration.BaseUrl = host.Server.BaseUrl.TrimEnd('/');
+                host.OnMain(() => model.TrackCommand.Execute(null));
                 host.WaitUntil(() => Top<TrackingPageModel>() != null, "the tracking page opens");
                 host.WaitUntil(() => host.Server.State.LogLines.ToArray().Any(l => l.Contains("en route to booking 5101")), "the booking's tracking starts");
             }

@@ -187,24 +187,37 @@ namespace Driven.PageModels
             RefreshCommand = new Command(async () =>
             {
                 IsRefreshing = true;
-                // Passes true to RetrieveActiveProjects and then looks this booking up again by
-                // project and reservation id. If either is gone, the current Booking is kept as it
-                // is.
-                var projects = await bookingService.RetrieveActiveProjects(true);
-                var proj = projects.FirstOrDefault(p => p.ProjectId == ProjectId);
-                if (proj != null)
+                try
                 {
-                    var booking = proj.Bookings.FirstOrDefault(b => b.ReservationId == this.Booking.ReservationId);
-                    if (booking != null)
-                        this.Booking = booking;
+                    // Passes true to RetrieveActiveProjects and then looks this booking up again by
+                    // project and reservation id. If either is gone, the current Booking is kept as it
+                    // is.
+                    var projects = await bookingService.RetrieveActiveProjects(true);
+                    var proj = projects.FirstOrDefault(p => p.ProjectId == ProjectId);
+                    if (proj != null)
+                    {
+                        var booking = proj.Bookings.FirstOrDefault(b => b.ReservationId == this.Booking.ReservationId);
+                        if (booking != null)
+                        {
+                            booking.ShowDetails = this.Booking.ShowDetails;
+                            this.Booking = booking;
+                        }
+                    }
+                    // A finished refresh clears the stale banner. Stopping and then starting the timer
+                    // restarts the five-minute countdown from now.
+                    lastRefreshTime = DateTime.Now;
+                    ShowOutOfDateMessage = false;
+                    viewTimer?.Stop();
+                    viewTimer?.Start();
                 }
-                // A finished refresh clears the stale banner. Stopping and then starting the timer
-                // restarts the five-minute countdown from now.
-                lastRefreshTime = DateTime.Now;
-                ShowOutOfDateMessage = false;
-                viewTimer?.Stop();
-                viewTimer?.Start();
-                IsRefreshing = false;
+                catch (Exception ex)
+                {
+                    Logger.AddException(ex);
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
             });
 
             // Builds the tracking model from the booking. Every booking waypoint is added as a
