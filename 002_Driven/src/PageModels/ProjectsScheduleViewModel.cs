@@ -372,6 +372,7 @@ namespace Driven.PageModels
 
             // Now add it to the main grid
             GroupedProjects = filteredList;
+            Device.BeginInvokeOnMainThread(() => ScrollToToday.Execute(null));
         }
 
 
