@@ -102,8 +102,8 @@ namespace Driven.PageModels
         }
 
         /// <summary>
-        /// Async void handler: searches can overlap, and a slower earlier search can finish last
-        /// and overwrite newer results.
+        /// Async void handler: searches can overlap, and a search whose text is no longer current
+        /// discards its results when it finishes.
         /// </summary>
         private async void ProjectsSearchModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -130,6 +130,12 @@ namespace Driven.PageModels
             // Passing false lets the service answer from its cache, keeping per-keystroke searches
             // light.
             projectCache = await bookingService.RetrieveActiveProjects(false);
+
+            // A newer search has started since this one; leave the results to it.
+            if (text != SearchText?.ToLower())
+            {
+                return;
+            }
 
             List<int> candidates = new List<int>();
 
