@@ -435,11 +435,21 @@ namespace Driven.Tests
             using (var host = AppHost.StartReturning(server: server, uri: "driven://resetpassword/" + reset.Guid))
             {
                 host.WaitUntil(() => Popup<ResetPasswordPageModel>() != null, "the reset popup opens");
+                var model = host.OnMain(() => Popup<ResetPasswordPageModel>());
+                FormsAppCompatActivity.ClearDialogs();
                 host.OnMain(() =>
                 {
-                    var model = Popup<ResetPasswordPageModel>();
                     model.EmailAddress = Email;
-                    model.NewPassword = model.NewPasswordConfirm = "NewSecret1!";
+                    model.NewPassword = "NewSecret1!";
+                    model.NewPasswordConfirm = "NewSecret2!";
+                    model.SubmitPasswordResetCommand.Execute(null);
+                });
+                host.WaitUntil(() => Alerts.Length > 0, "the mismatch is answered");
+                Assert.Equal(new[] { AppResources.RegistrationPasswordDoesNotMatch }, Alerts);
+                Assert.Equal(Password, server.State.FindAccount(Email).Password);
+                host.OnMain(() =>
+                {
+                    model.NewPasswordConfirm = "NewSecret1!";
                     model.SubmitPasswordResetCommand.Execute(null);
                 });
                 WaitSignedIn(host, "Jane Doe");

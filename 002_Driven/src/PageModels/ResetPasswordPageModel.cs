@@ -65,11 +65,15 @@ namespace Driven.PageModels
                     await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.ResetPasswordValidationEmail, AppResources.AlertOkText);
                     valid = false;
                 }
-                // The two new password fields are only checked for being filled, not for matching
-                // each other.
+                // The two new password fields must both be filled and must match each other.
                 if (string.IsNullOrEmpty(NewPassword) || string.IsNullOrEmpty(NewPasswordConfirm))
                 {
                     await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.ResetPasswordValidationPassword, AppResources.AlertOkText);
+                    valid = false;
+                }
+                else if (NewPassword != NewPasswordConfirm)
+                {
+                    await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.RegistrationPasswordDoesNotMatch, AppResources.AlertOkText);
                     valid = false;
                 }
                 if (!valid)
