@@ -359,7 +359,8 @@ namespace Driven.PageModels
                     // false sorts before true, so cancelled bookings go to the end of the list.
                     bookingsWrapper.Bookings.Sort(delegate (Booking x, Booking y)
                     {
-                        return x.Canceled.CompareTo(y.Canceled);
+                        int result = x.Canceled.CompareTo(y.Canceled);
+                        return result != 0 ? result : DateTime.Compare(x.BookedFor, y.BookedFor);
                     });
                 }
                 // Replaced instead of filled item by item. The Clear just above only affects the
