@@ -27,6 +27,6 @@ namespace Driven.Pages
         /// <summary>
         /// The back button leaves this dialog open, so only its two buttons answer it.
         /// </summary>
-        protected override bool OnBackButtonPressed() => false;
+        protected override bool OnBackButtonPressed() => true;
     }
 }
