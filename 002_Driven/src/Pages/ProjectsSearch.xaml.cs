@@ -26,7 +26,7 @@ namespace Driven.Pages
             {
                 // Focusing waits 600 ms after the page appears.
                 await Task.Delay(600);
-                SearchEntry.Focus();
+                Device.BeginInvokeOnMainThread(() => SearchEntry.Focus());
             });
         }
     }
