@@ -22,9 +22,15 @@ namespace Driven.Pages
         private async void SetInitialCameraLocation()
         {
             // Runs as async void from the constructor, so the page finishes building before this
-            // returns; OnAppearing can set the bounds first and this assignment then overwrites
-            // them.
+            // returns; OnAppearing can set the bounds first, in which case this leaves them in
+            // place.
             Location loc = await FreshTinyIOCBuiltIn.Current.Resolve<IGps>().GetCurrentLocation(100);
+
+            var boundsModel = BindingContext as TrackingPageModel;
+            if (boundsModel?.MapBoundsPositions != null && boundsModel.MapBoundsPositions.Count > 0)
+            {
+                return;
+            }
 
             if (loc != null)
             {
