@@ -34,6 +34,7 @@ namespace Driven.Service
 
 		private int retryTimeout = 2000;
 		private readonly int retryMaxTimeout = 32000;
+		private volatile bool stopped;
 
 		public TrackingWebSockets(TrackingConfiguration config)
 		{
@@ -43,6 +44,7 @@ namespace Driven.Service
 		public void Start()
 		{
 			Logger.Add("TrackingWebSockets: Start()", LogLevel.Debug);
+			stopped = false;
 			webSocketClient.ConnectionLost += WebSocketClient_ConnectionLost;
 			webSocketClient.MessageReceived += WebSocketClient_MessageReceived;
 			var url = String.Format(ApiConfiguration.TrackingWebSocket, config.BookingId, config.Store, config.Code);
@@ -52,6 +54,7 @@ namespace Driven.Service
 
 		public void End()
 		{
+			stopped = true;
 			webSocketClient.ConnectionLost -= WebSocketClient_ConnectionLost;
 			webSocketClient.MessageReceived -= WebSocketClient_MessageReceived;
 			webSocketClient.Disconnect();
@@ -72,6 +75,10 @@ namespace Driven.Service
 
 				Logger.Add($"WebSocket connection lost. Waiting {retryTimeout}ms and trying again...", LogLevel.Debug);
 				await Task.Delay(retryTimeout);
+				if (stopped || disposedValue)
+				{
+					return;
+				}
 				// End detaches the handlers before Start attaches them again, so each event fires
 				// once per message instead of stacking one handler per reconnect.
 				this.End();
