@@ -23,9 +23,12 @@ namespace Android.Content
         {
         }
 
-        // The device receives the intent; here it is written to the console.
+        // The device receives the intent; here it is written to the console. Outside an activity
+        // Android refuses one that does not start a new task.
         public virtual void StartActivity(Intent intent)
         {
+            if (!(this is Android.App.Activity) && !intent.Flags.HasFlag(ActivityFlags.NewTask))
+                throw new InvalidOperationException("Calling startActivity() from outside of an Activity context requires the FLAG_ACTIVITY_NEW_TASK flag.");
             Console.WriteLine("[device] intent " + intent);
         }
 
@@ -62,9 +65,22 @@ namespace Android.Content
 
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
+        public ActivityFlags Flags { get; set; }
         public string DataString => Data?.ToString();
 
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
         public override string ToString() => Data == null ? Action : Action + " " + Data;
+    }
+
+    [Flags]
+    public enum ActivityFlags
+    {
+        NewTask = 0x10000000
     }
 
     public interface ISharedPreferences : IJavaObject

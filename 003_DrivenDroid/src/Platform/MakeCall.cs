@@ -19,6 +19,7 @@ namespace Driven.Droid.Platform
             // The number is appended unchanged after "tel:", so any formatting the caller leaves
             // in goes into the URI.
             Intent intent = new Intent(Intent.ActionCall, Android.Net.Uri.Parse("tel:" + phoneNumber));
+            intent.AddFlags(ActivityFlags.NewTask);
             context.StartActivity(intent);
         }
     }
