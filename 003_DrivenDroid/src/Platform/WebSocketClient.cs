@@ -54,10 +54,10 @@ namespace Driven.Droid.Platform
                 do
                 {
                     Logger.Add("Waiting for a websocket message");
-                    // A new 100 KB buffer per message; each ReceiveAsync writes at the start of
-                    // this segment, so a message arriving in several frames overwrites earlier
-                    // parts.
+                    // A new 100 KB buffer per message; each ReceiveAsync writes after the bytes
+                    // already received for this message, so frames are appended in order.
                     ArraySegment<Byte> buffer = WebSocket.CreateClientBuffer(1024 * 100, 1024);
+                    int received = 0;
                     bool endOfMessage = false;
                     while (!endOfMessage)
                     {
@@ -67,7 +67,7 @@ namespace Driven.Droid.Platform
                         CancellationTokenSource receiveCancellationTokenSource = new CancellationTokenSource();
                         try
                         {
-                            result = await webSocket.ReceiveAsync(buffer, receiveCancellationTokenSource.Token);
+                            result = await webSocket.ReceiveAsync(new ArraySegment<Byte>(buffer.Array, buffer.Offset + received, buffer.Count - received), receiveCancellationTokenSource.Token);
                         }
                         catch (WebSocketException ex)
                         {
@@ -89,13 +89,14 @@ namespace Driven.Droid.Platform
 
                         // Only when EndOfMessage is set is the message treated as complete and
                         // delivered.
+                        received += result.Count;
                         if (result.EndOfMessage)
                             endOfMessage = true;
 
                         result = null;
                     }
                     if (!failed)
-                        MessageReceived?.Invoke(this, Encoding.UTF8.GetString(buffer.ToArray()));
+                        MessageReceived?.Invoke(this, Encoding.UTF8.GetString(buffer.Array, buffer.Offset, received));
 
                 } while (webSocket != null && webSocket.State == WebSocketState.Open);
 
@@ -149,8 +150,9 @@ namespace Driven.Droid.Platform
                 }
                 catch (WebSocketException ex)
                 {
-                    // Send failures are logged and the method still returns true.
+                    // Send failures are logged and the method returns false.
                     Logger.AddException(ex);
+                    return false;
                 }
             }
             finally
