@@ -45,7 +45,7 @@ namespace Driven.Models
                     Search = (searchText) => new ObservableCollection<object>(string.IsNullOrEmpty(searchText) ? Listing : Listing.Where(l => (l.NameAndCode ?? "").IndexOf(searchText, System.StringComparison.OrdinalIgnoreCase) >= 0))
                 };
 
-                var popup = (Rg.Plugins.Popup.Pages.PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<SearchableListPopupModel>(configuration);
+                var popup = App.MainNavigationContainer.ResolvePageModelForPopup<SearchableListPopupModel>(configuration);
                 ((SearchableListPopupModel)popup.BindingContext).ItemSelected += (sender, item) => ListCapture = item as BillingRefListing;
                 await App.MainNavigationContainer.PushPopup(popup, App.UsePopupAnimations);
             });

@@ -518,13 +518,13 @@ namespace Driven.PageModels
         {
             // The stored-address popup is given the entry as its init data. After saving it sends
             // RefreshClientAddressBook, which this model subscribes to in the constructor.
-            PopupPage page = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(a);
+            PopupPage page = App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(a);
             await App.MainNavigationContainer.PushPopup(page, App.UsePopupAnimations);
         }
 
         private async void ForgetAddress(AddressBookEntry a)
         {
-            Rg.Plugins.Popup.Pages.PopupPage page = (Rg.Plugins.Popup.Pages.PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<ConfirmationDialogPopupModel>(
+            Rg.Plugins.Popup.Pages.PopupPage page = App.MainNavigationContainer.ResolvePageModelForPopup<ConfirmationDialogPopupModel>(
             new ConfirmationDialogPopupModel.Configuration()
             {
                 AddressBookEntry = a,

@@ -76,7 +76,7 @@ namespace Driven.PageModels
         {
             // The popup is resolved once per page model and reused on every open. The event
             // subscriptions are added only here, so each one fires once per instance.
-            onwardBookingPage = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<OnwardBookingPageModel>();
+            onwardBookingPage = App.MainNavigationContainer.ResolvePageModelForPopup<OnwardBookingPageModel>();
             onwardBookingPageModel = (OnwardBookingPageModel)onwardBookingPage.BindingContext;
             onwardBookingPageModel.OnwardBooking += OnwardBookingPageModel_OnwardBooking;
             onwardBookingPageModel.ReturnBooking += OnwardBookingPageModel_ReturnBooking;

@@ -165,7 +165,7 @@ namespace Driven.PageModels
                     ClientContactId = profile.ClientContactId,
                     CanBeSavedToPersonalAddressBook = true
                 };
-                PopupPage page = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(addressEntry);
+                PopupPage page = App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(addressEntry);
                 // The freshly resolved page is closed before being pushed, presumably as a guard
                 // against a duplicate popup.
                 await App.MainNavigationContainer.ClosePopup(page, true);
@@ -203,7 +203,7 @@ namespace Driven.PageModels
                     ClientContactId = passengerClientId,
                     CanBeSavedToPersonalAddressBook = true
                 };
-                PopupPage page = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(addressEntry);
+                PopupPage page = App.MainNavigationContainer.ResolvePageModelForPopup<AddStoredAddressModel>(addressEntry);
                 await App.MainNavigationContainer.ClosePopup(page, true);
                 await App.MainNavigationContainer.PushPopup(page, App.UsePopupAnimations);
             });
@@ -214,7 +214,7 @@ namespace Driven.PageModels
                 // result arrives. Opening the search twice without a result subscribes again.
                 MessagingCenter.Subscribe<Waypoint>(this, "AddFlightDetails", AddFlightDetails);
                 var config = new FlightSearchInit(Waypoint.SequenceNo, true, pickupDateTime);
-                App.MainNavigationContainer.PushPopup((PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<FlightSearchModel>(config), App.UsePopupAnimations);
+                App.MainNavigationContainer.PushPopup(App.MainNavigationContainer.ResolvePageModelForPopup<FlightSearchModel>(config), App.UsePopupAnimations);
             });
 
             BackButtonCommand = new Command(() =>

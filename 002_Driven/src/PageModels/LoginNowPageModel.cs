@@ -93,8 +93,8 @@ namespace Driven.PageModels
 
             ForgotPasswordCommand = new Command(async () =>
             {
-                var popupModel = App.MainNavigationContainer.ResolvePageModelForPopup<ForgotPasswordPageModel>();
-                await App.MainNavigationContainer.PushPopup((PopupPage)popupModel, true);
+                var popupPage = App.MainNavigationContainer.ResolvePageModelForPopup<ForgotPasswordPageModel>();
+                await App.MainNavigationContainer.PushPopup(popupPage, true);
             });
 
             BackButtonCommand = new Command(() =>
@@ -108,8 +108,8 @@ namespace Driven.PageModels
                 // stack.
                 await App.MainNavigationContainer.ClosePopup(page, true);
 
-                var popupModel = App.MainNavigationContainer.ResolvePageModelForPopup<RegistrationPageModel>();
-                await App.MainNavigationContainer.PushPopup((PopupPage)popupModel, true);
+                var popupPage = App.MainNavigationContainer.ResolvePageModelForPopup<RegistrationPageModel>();
+                await App.MainNavigationContainer.PushPopup(popupPage, true);
             });
         }
 

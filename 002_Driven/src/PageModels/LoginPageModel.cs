@@ -26,7 +26,7 @@ namespace Driven.PageModels
             {
                 // The sign-in page is resolved first, then this popup closes before the new one is
                 // pushed, so only one of these popups is open at a time.
-                var loginPage = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<LoginNowPageModel>();
+                var loginPage = App.MainNavigationContainer.ResolvePageModelForPopup<LoginNowPageModel>();
                 await App.MainNavigationContainer.ClosePopup(this.page, true);
                 await App.MainNavigationContainer.PushPopup(loginPage, App.UsePopupAnimations);
             });

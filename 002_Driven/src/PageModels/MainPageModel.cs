@@ -626,7 +626,7 @@ namespace Driven.PageModels
 
         private async Task OpenAddressPage(WaypointViewModel waypointViewModel)
         {
-            var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<AddressPageModel>(new AddressPageInit
+            var popup = App.MainNavigationContainer.ResolvePageModelForPopup<AddressPageModel>(new AddressPageInit
             {
                 SequenceNumber = waypointViewModel.SequenceNumber,
                 ClientProfile = FullClientProfile
@@ -655,7 +655,7 @@ namespace Driven.PageModels
                 return;
             }
 
-            var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<EditAddressModel>(new EditAddressInit
+            var popup = App.MainNavigationContainer.ResolvePageModelForPopup<EditAddressModel>(new EditAddressInit
             {
                 Waypoint = waypointViewModel,
                 PickupDateTime = IsAsap ? DateTime.Now : PickupDateTime,
@@ -866,7 +866,7 @@ namespace Driven.PageModels
             {
                 return;
             }
-            var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<VehicleSelectionPageModel>(new VehicleSelectionInit(pricingRequest, PricingResponse?.Validation != null ? PricingResponse : null));
+            var popup = App.MainNavigationContainer.ResolvePageModelForPopup<VehicleSelectionPageModel>(new VehicleSelectionInit(pricingRequest, PricingResponse?.Validation != null ? PricingResponse : null));
             ((VehicleSelectionPageModel)popup.BindingContext).VehicleChosen += (sender, e) =>
             {
                 VehicleOption = e.Vehicle;
@@ -882,7 +882,7 @@ namespace Driven.PageModels
                 await CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.NoVehicleSelected, AppResources.AlertOkText);
                 return;
             }
-            var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<VoucherPopupModel>(new VoucherRequest
+            var popup = App.MainNavigationContainer.ResolvePageModelForPopup<VoucherPopupModel>(new VoucherRequest
             {
                 PickupWhen = IsAsap ? DateTime.Now : PickupDateTime,
                 CreatedWhen = DateTime.Now,
@@ -914,7 +914,7 @@ namespace Driven.PageModels
         private async Task PushPopup<T>(object init) where T : FreshBasePageModel
         {
             resultsTo = this;
-            await App.MainNavigationContainer.PushPopup((PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<T>(init), App.UsePopupAnimations);
+            await App.MainNavigationContainer.PushPopup(App.MainNavigationContainer.ResolvePageModelForPopup<T>(init), App.UsePopupAnimations);
         }
 
         private async Task Book()
@@ -937,7 +937,7 @@ namespace Driven.PageModels
             var booking = MakeBookingSave();
             if (FullClientProfile.Profile.BillingReferences != null && FullClientProfile.Profile.BillingReferences.Count > 0)
             {
-                var popup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<BillingReferencesModel>(null);
+                var popup = App.MainNavigationContainer.ResolvePageModelForPopup<BillingReferencesModel>(null);
                 var model = (BillingReferencesModel)popup.BindingContext;
                 model.SetInitData(new BillingRefsInit { Booking = booking, PassengerData = FullClientProfile.GetSelectedPassenger() });
                 model.SaveBillingRefsAndBook += async (sender, e) => await MakeBooking(e.Booking);

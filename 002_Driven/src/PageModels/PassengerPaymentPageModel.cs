@@ -134,7 +134,7 @@ namespace Driven.PageModels
 
             OpenPaymentOptionsCommand = new Command(async () =>
             {
-                await App.MainNavigationContainer.PushPopup((PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<PaymentOptionsPageModel>(clientProfile), App.UsePopupAnimations);
+                await App.MainNavigationContainer.PushPopup(App.MainNavigationContainer.ResolvePageModelForPopup<PaymentOptionsPageModel>(clientProfile), App.UsePopupAnimations);
             });
 
             ConfirmCommand = new Command(() => {
@@ -179,7 +179,7 @@ namespace Driven.PageModels
                     }
                 };
 
-                var nextPage = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<SearchableListPopupModel>(configuration);
+                var nextPage = App.MainNavigationContainer.ResolvePageModelForPopup<SearchableListPopupModel>(configuration);
                 searchableListPopupModel = ((SearchableListPopupModel)nextPage.BindingContext);
                 // Detaching first stops the handler from firing twice if the same popup model is
                 // returned again.
@@ -219,7 +219,7 @@ namespace Driven.PageModels
             else if (passenger.ClientContactId == 0 && string.IsNullOrEmpty(passenger.SecondName))
             {
                 //New Pax - push new pax popup, close off on new pax saved
-                var newPassengerPopup = (PopupPage)App.MainNavigationContainer.ResolvePageModelForPopup<NewPassengerPageModel>(null);
+                var newPassengerPopup = App.MainNavigationContainer.ResolvePageModelForPopup<NewPassengerPageModel>(null);
 
                 newPassengerPopupModel = ((NewPassengerPageModel)newPassengerPopup.BindingContext);
                 // Each new popup model is subscribed once. The event arrives before that popup

@@ -239,7 +239,7 @@ namespace Driven.PageModels
                 // is shown. The choice is raised only from its positive action.
                 if (chosenVehicle.PassengerCanBook == false)
                 {
-                    PopupPage alertPopup = (PopupPage)(object)App.MainNavigationContainer.ResolvePageModelForPopup<ConfirmationDialogPopupModel>(new ConfirmationDialogPopupModel.Configuration
+                    PopupPage alertPopup = App.MainNavigationContainer.ResolvePageModelForPopup<ConfirmationDialogPopupModel>(new ConfirmationDialogPopupModel.Configuration
                     {
                         Title = "VEHICLE TYPE",
                         Text = "Please note that the passenger you are booking this journey for cannot usually book this vehicle type.",
