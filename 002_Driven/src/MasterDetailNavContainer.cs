@@ -277,7 +277,7 @@ namespace Driven
         public PopupPage ResolvePageModelForPopup<T>(object init = null) where T : FreshBasePageModel
         {
             PageModelMapper pageModelMapper = new PageModelMapper();
-            var model = (FreshBasePageModel)FreshIOC.Container.Resolve<T>();
+            FreshBasePageModel model = FreshIOC.Container.Resolve<T>();
             var typeName = pageModelMapper.GetPageTypeName(model.GetType());
             var page = (PopupPage)Activator.CreateInstance(Type.GetType(typeName));
 

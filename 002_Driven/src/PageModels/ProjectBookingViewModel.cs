@@ -226,7 +226,7 @@ namespace Driven.PageModels
             {
                 FullBooking model = new FullBooking
                 {
-                    Driver = (DashboardModels.Driver)(Booking.Driver),
+                    Driver = Booking.Driver,
                     Vehicle = Booking.Vehicle,
                     Waypoints = new List<DashboardModels.Waypoint>(),
                     BookedFor = Booking.PickupDateTime ?? DateTime.MinValue

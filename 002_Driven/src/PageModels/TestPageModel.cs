@@ -68,13 +68,13 @@ namespace Driven.PageModels
         /// </summary>
         public Xamarin.Forms.Page ResolvePageModelForPopup<T>(object init = null) where T : FreshBasePageModel
         {
-            PageModelMapper pM = new PageModelMapper();
-            FreshBasePageModel tmodel = (FreshBasePageModel)FreshIOC.Container.Resolve<T>();
-            Xamarin.Forms.Page page = (Xamarin.Forms.Page)Activator.CreateInstance(Type.GetType(pM.GetPageTypeName(tmodel.GetType())));
-            tmodel.Init(init);
-            tmodel.CurrentPage = page;
-            tmodel.CoreMethods = new PageModelCoreMethods(page, tmodel);
-            page.BindingContext = tmodel;
+            PageModelMapper pageModelMapper = new PageModelMapper();
+            FreshBasePageModel model = FreshIOC.Container.Resolve<T>();
+            Xamarin.Forms.Page page = (Xamarin.Forms.Page)Activator.CreateInstance(Type.GetType(pageModelMapper.GetPageTypeName(model.GetType())));
+            model.Init(init);
+            model.CurrentPage = page;
+            model.CoreMethods = new PageModelCoreMethods(page, model);
+            page.BindingContext = model;
             return page;
         }
         #endregion

@@ -67,7 +67,7 @@ namespace Driven.Service
 				// Backoff doubles before each retry, so the first wait is 4000ms, then 8000, 16000
 				// and 32000, and it stays at 32000. Nothing here resets it after a successful
 				// reconnect.
-				retryTimeout = (int)(retryTimeout * 2);
+				retryTimeout = retryTimeout * 2;
 				if (retryTimeout >= retryMaxTimeout)
 				{
 					retryTimeout = retryMaxTimeout;

@@ -173,7 +173,7 @@ namespace Com.Stripe.Android.Velritec.Init.UI
 		public unsafe IButtonCustomization GetButtonCustomization(UiCustomizationButtonType p0)
 		{
 			JniArgumentValue* args = stackalloc JniArgumentValue[1];
-			args[0] = new JniArgumentValue(p0 == null ? IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
+			args[0] = new JniArgumentValue(p0 == null ? IntPtr.Zero : p0.Handle);
 			var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("getButtonCustomization.(Lcom/stripe/android/velritec/init/ui/UiCustomization$ButtonType;)Lcom/stripe/android/velritec/init/ui/ButtonCustomization;", this, args);
 			return Java.Lang.Object.GetObject<IButtonCustomization>(result.Handle, JniHandleOwnership.TransferLocalRef);
 		}
@@ -211,7 +211,7 @@ namespace Com.Stripe.Android.Velritec.Init.UI
 			args[0] = new JniArgumentValue(p0 == null ? IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
 			// ButtonType is a Java object rather than a primitive, so it is passed by handle, just
 			// like the customization in the first argument.
-			args[1] = new JniArgumentValue(p1 == null ? IntPtr.Zero : ((Java.Lang.Object)p1).Handle);
+			args[1] = new JniArgumentValue(p1 == null ? IntPtr.Zero : p1.Handle);
 			_members.InstanceMethods.InvokeNonvirtualVoidMethod("setButtonCustomization.(Lcom/stripe/android/velritec/init/ui/ButtonCustomization;Lcom/stripe/android/velritec/init/ui/UiCustomization$ButtonType;)V", this, args);
 		}
 
