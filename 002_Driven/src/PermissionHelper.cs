@@ -40,8 +40,7 @@ namespace Driven
         {
 
             Logger.Add("CheckPermission for " + typeof(T).ToString(), LogLevel.Info);
-            var permission = await Permissions.CheckStatusAsync<T>();
-            return permission;
+            return await Permissions.CheckStatusAsync<T>();
         }
     }
 }

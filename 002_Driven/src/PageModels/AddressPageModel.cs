@@ -414,9 +414,8 @@ namespace Driven.PageModels
             this.IndicatorPosition = value;
         }
 
-        private async void SearchResultSelected(AddressSearchResult item)
+        private async void SearchResultSelected(AddressSearchResult searchResult)
         {
-            AddressSearchResult searchResult = item;
             Logger.Add("Search result selected: " + JsonConvert.SerializeObject(searchResult), LogLevel.Debug);
 
             Waypoint newWaypoint = null;
@@ -498,15 +497,14 @@ namespace Driven.PageModels
 
         private async void AddressBookEntrySelected(AddressBookEntry address)
         {
-            AddressBookEntry abSelected = address;
-            Logger.Add("Address book entry selected: " + JsonConvert.SerializeObject(abSelected), LogLevel.Debug);
+            Logger.Add("Address book entry selected: " + JsonConvert.SerializeObject(address), LogLevel.Debug);
 
             Waypoint wp = new Waypoint()
             {
-                Address = abSelected.Address,
-                Location = abSelected.Address.Location,
+                Address = address.Address,
+                Location = address.Address.Location,
                 SequenceNo = this.bookingSequenceNumber,
-                Description = abSelected.Address.Description,
+                Description = address.Address.Description,
                 Type = WaypointType.Address
             };
 

@@ -82,8 +82,7 @@ namespace Driven.PageModels
         private void BookingService_DownloadProgressChanged(object sender, DownloadProgress args)
         {
             // Progress is a fraction from 0 to 1. For example, 512 of 2048 bytes gives 0.25.
-            var percentage = ((double)args.ReceivedSize) / ((double)args.TotalSize);
-            DownloadProgress = percentage;
+            DownloadProgress = ((double)args.ReceivedSize) / ((double)args.TotalSize);
         }
 
         private void BookingService_DownloadFailed(object sender)

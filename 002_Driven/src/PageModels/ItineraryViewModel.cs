@@ -87,8 +87,7 @@ namespace Driven.PageModels
         private void BookingService_DownloadProgressChanged(object sender, Service.Booking.DownloadProgress args)
         {
             // Progress is received bytes over total bytes. For example, 300 of 1200 gives 0.25.
-            var percentage = ((double)args.ReceivedSize) / ((double)args.TotalSize);
-            DownloadProgress = percentage;
+            DownloadProgress = ((double)args.ReceivedSize) / ((double)args.TotalSize);
         }
 
         private void BookingService_DownloadFailed(object sender)

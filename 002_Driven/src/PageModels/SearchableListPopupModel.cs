@@ -143,8 +143,7 @@ namespace Driven.PageModels
 
         void UpdateList()
         {
-            var _list = search(SearchText);
-            DisplayList = _list;
+            DisplayList = search(SearchText);
         }
     }
 }

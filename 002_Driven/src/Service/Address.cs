@@ -219,9 +219,7 @@ namespace Driven.Service
                 {
                     // Distance here is in miles, while SortSearchResults fills the same property
                     // in metres.
-                    var distance = addressSearchResult.Location.DistanceToLocationMi(location);
-                    addressSearchResult.Distance = distance;
-                    addressSearchResult.Name = addressSearchResult.Name;
+                    addressSearchResult.Distance = addressSearchResult.Location.DistanceToLocationMi(location);
                     addressSearchResult.Type = AddressSearchResultType.Address;
                 }
 
