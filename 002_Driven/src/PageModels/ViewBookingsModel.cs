@@ -275,7 +275,7 @@ namespace Driven.PageModels
                         BookingId = booking.BookingId,
                         Code = fullBooking.UniqueCode,
                         RequestMaxTimeMinutes = 5,
-                        Store = 1
+                        Store = (int)TrackingStores.Booking
                     });
                 
                 await App.MainNavigationContainer.PushPage(trackingPage, true, true);
