@@ -94,15 +94,15 @@ namespace Driven
             // _pagesInner and _pageNames are filled in the same order, so
             // SwitchSelectedRootPageModel can use an index from one to read the other.
             _pagesInner.Add(page);
-            var p1 = CreateContainerPage(page);
+            var containerPage = CreateContainerPage(page);
             // Dictionary.Add throws ArgumentException on a duplicate title.
-            _pages.Add(title, p1);
+            _pages.Add(title, containerPage);
             _pageNames.Add(title);
             // Only the first page added becomes Detail. Later pages are shown through
             // NavigateToPage.
             if (_pages.Count == 1)
             {
-                Detail = p1;
+                Detail = containerPage;
             }
         }
 

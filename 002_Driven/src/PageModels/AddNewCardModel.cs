@@ -226,18 +226,18 @@ namespace Driven.PageModels
         /// </summary>
         public async void IsAppearing()
         {
-            ClientProfile pr = await profileService.GetProfile(false);
+            ClientProfile profile = await profileService.GetProfile(false);
 
-            if (pr.UseStripeSetupIntentAPI)
+            if (profile.UseStripeSetupIntentAPI)
             {
                 this.useStripeSetupIntentApi = true;
 
-                StartSetupIntentOptions sso = new StartSetupIntentOptions
+                StartSetupIntentOptions setupIntentOptions = new StartSetupIntentOptions
                 {
                     Test = ApiConfiguration.StripeTestMode,
                 };
 
-                SetupIntentResponse response = await profileService.StartSetupIntent(sso);
+                SetupIntentResponse response = await profileService.StartSetupIntent(setupIntentOptions);
                 clientSecret = response.ClientSecret;
             }
         }

@@ -448,7 +448,7 @@ namespace Driven.PageModels
                     };
                     break;
                 default:
-                    DashboardModels.Address saddress = null;
+                    DashboardModels.Address fetchedAddress = null;
                     this.SearchIsBusy = true;
                     // The connectivity check returns early without raising UpdateWaypoint, so the
                     // popup stays open and the user can retry.
@@ -461,11 +461,11 @@ namespace Driven.PageModels
 
                     try
                     {
-                        saddress = await this.addressService.Get(searchResult.Source, searchResult.Id);
+                        fetchedAddress = await this.addressService.Get(searchResult.Source, searchResult.Id);
                     }
                     catch (Exception)
                     {
-                        // A failed request leaves saddress null. The user therefore sees the
+                        // A failed request leaves fetchedAddress null. The user therefore sees the
                         // network alert and then the not-loaded alert below.
                         await this.CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.NetworkErrorText, AppResources.AlertCancelText);
                     }
@@ -473,7 +473,7 @@ namespace Driven.PageModels
                     this.SearchIsBusy = false;
                     // No waypoint is reported and the popup stays open when the address could not
                     // be retrieved.
-                    if (saddress == null)
+                    if (fetchedAddress == null)
                     {
                         Logger.Add("No address returned for: " + JsonConvert.SerializeObject(searchResult), LogLevel.Error);
                         await this.CoreMethods.DisplayAlert(AppResources.AlertTitleText, AppResources.AddressSelectionSearchResultNotLoaded, AppResources.AlertOkText);
@@ -482,10 +482,10 @@ namespace Driven.PageModels
 
                     newWaypoint = new Waypoint()
                     {
-                        Address = saddress,
-                        Location = saddress.Location,
+                        Address = fetchedAddress,
+                        Location = fetchedAddress.Location,
                         SequenceNo = this.bookingSequenceNumber,
-                        Description = saddress.Description,
+                        Description = fetchedAddress.Description,
                         Type = WaypointType.Address
                     };
                     break;
@@ -574,10 +574,10 @@ namespace Driven.PageModels
         {
             base.Init(initData);
 
-            var seqNo = (AddressPageInit)initData;
+            var pageInit = (AddressPageInit)initData;
 
-            this.bookingSequenceNumber = seqNo.SequenceNumber;
-            this.clientProfile = seqNo.ClientProfile;
+            this.bookingSequenceNumber = pageInit.SequenceNumber;
+            this.clientProfile = pageInit.ClientProfile;
             this.IsPickup = this.bookingSequenceNumber == 1;
 
             // Starts true so the no-results message stays hidden before any search has run.

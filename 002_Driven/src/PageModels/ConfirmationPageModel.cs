@@ -90,17 +90,17 @@ namespace Driven.PageModels
 
             ViewAllBookingsCommand = new Command(async () =>
             {
-                bool popTwiceMore = false;
+                bool popTwice = false;
                 // More than one modal page means an extra level has to be popped to reach the
                 // bookings list. Otherwise the list is pushed after the pop.
                 if(App.MainNavigationContainer.Navigation.ModalStack.Count > 1)
                 {
-                    popTwiceMore = true;
+                    popTwice = true;
                 }
 
                 MessagingCenter.Send(this, "ResetScreen");
                 await App.MainNavigationContainer.PopPage(true, true);
-                if(popTwiceMore)
+                if(popTwice)
                 {
                     await App.MainNavigationContainer.PopPage(true, true);
                 }

@@ -166,21 +166,21 @@ namespace Driven.PageModels
             ItineraryCommand = new Command(async () =>
             {
                 openingItinerary = true;
-                var itineraryViewModel = FreshPageModelResolver.ResolvePageModel<ItineraryViewModel>(new ItineraryViewModel.ItineraryViewInit
+                var itineraryPage = FreshPageModelResolver.ResolvePageModel<ItineraryViewModel>(new ItineraryViewModel.ItineraryViewInit
                 {
                     ProjectName = ProjectName,
                     Itinerary = itinerary
                 });
 
-                await App.MainNavigationContainer.PushPage(itineraryViewModel, true, true);
+                await App.MainNavigationContainer.PushPage(itineraryPage, true, true);
                 openingItinerary = false;
             }, () => !openingItinerary);
 		
 			CallCommand = new Command(async () =>
             {
-                var viewModel = FreshPageModelResolver
+                var callPage = FreshPageModelResolver
                     .ResolvePageModel<ProjectCallPopupModel>(Booking);
-                var page = viewModel as Rg.Plugins.Popup.Pages.PopupPage;
+                var page = callPage as Rg.Plugins.Popup.Pages.PopupPage;
                 await App.MainNavigationContainer.PushPopup(page);
             });
 
@@ -240,7 +240,7 @@ namespace Driven.PageModels
                     });
                 }
 
-                Page trackingPageModel = FreshPageModelResolver.ResolvePageModel<TrackingPageModel>(new TrackingConfiguration()
+                Page trackingPage = FreshPageModelResolver.ResolvePageModel<TrackingPageModel>(new TrackingConfiguration()
                 {
                     BookingId = Booking.ReservationId,
                     Code = Booking.UniqueCode,
@@ -249,7 +249,7 @@ namespace Driven.PageModels
                     Booking = model
                 });
 
-                await App.MainNavigationContainer.PushPage(trackingPageModel, true, true);
+                await App.MainNavigationContainer.PushPage(trackingPage, true, true);
             });
             ToggleShowAllPassengersCommand = new Command(() =>
             {

@@ -173,8 +173,8 @@ namespace Driven.PageModels
             this.ViewProjectCommand = new Command<Project>(async (project) =>
             {
 				openingProject = true;
-                var projectModel = FreshMvvm.FreshPageModelResolver.ResolvePageModel<ProjectViewModel>(project);
-                await App.MainNavigationContainer.PushPage(projectModel, true, true);
+                var projectPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<ProjectViewModel>(project);
+                await App.MainNavigationContainer.PushPage(projectPage, true, true);
 				openingProject = false;
 			}, (x) => !openingProject);
 
@@ -191,8 +191,8 @@ namespace Driven.PageModels
 
             this.SearchButtonCommand = new Command(async () =>
             {
-                var projectsSearchModel = FreshMvvm.FreshPageModelResolver.ResolvePageModel<ProjectsSearchModel>();
-                await App.MainNavigationContainer.PushPage(projectsSearchModel, true, false);
+                var projectsSearchPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<ProjectsSearchModel>();
+                await App.MainNavigationContainer.PushPage(projectsSearchPage, true, false);
             });
 
             // Loading on a tab change keeps the cache (clearCache false). Only pull-to-refresh

@@ -103,7 +103,7 @@ namespace Driven.PageModels
 
         private Random rnd = new Random();
 
-        bool openingBooking = false;
+        bool openingProject = false;
 
         /// <summary>
         /// Starts loading the schedule on a background task, so GroupedProjects is empty when the
@@ -127,22 +127,22 @@ namespace Driven.PageModels
 
                 // While a page is being pushed this flag blocks repeat taps; the command's
                 // CanExecute reads it, though nothing raises CanExecuteChanged here.
-                openingBooking = true;
+                openingProject = true;
 
                 // Searches the list from the last load; if a refresh replaced it since the entry
                 // was shown, Find can return null and the project page gets a null parameter.
-                var viewModel = FreshPageModelResolver.ResolvePageModel<ProjectViewModel>(projects.Find(p => p.ProjectId == projectScheduleDisplaySummary.ProjectId));
+                var projectPage = FreshPageModelResolver.ResolvePageModel<ProjectViewModel>(projects.Find(p => p.ProjectId == projectScheduleDisplaySummary.ProjectId));
 
                 // push the new one.
-                await App.MainNavigationContainer.PushPage(viewModel, true, true);
+                await App.MainNavigationContainer.PushPage(projectPage, true, true);
 
-                openingBooking = false;
-            }, x => !openingBooking);
+                openingProject = false;
+            }, x => !openingProject);
 
             SearchButtonCommand = new Command(async () =>
             {
-                var viewModel = FreshPageModelResolver.ResolvePageModel<ProjectsSearchModel>();
-                await App.MainNavigationContainer.PushPage(viewModel, true, true);
+                var searchPage = FreshPageModelResolver.ResolvePageModel<ProjectsSearchModel>();
+                await App.MainNavigationContainer.PushPage(searchPage, true, true);
             });
 
             BackButtonCommand = new Command(() =>
@@ -339,7 +339,7 @@ namespace Driven.PageModels
             // order.
             flattenedList = flattenedList.OrderBy(p => p.Date).ToList();
 
-            var filteredList = new ObservableCollection<ProjectScheduleGroup>();
+            var monthGroups = new ObservableCollection<ProjectScheduleGroup>();
 
             var groupedDictionary = new Dictionary<string, ProjectScheduleGroup>();
 
@@ -367,11 +367,11 @@ namespace Driven.PageModels
                 // Marks the last entry of each month; each group has at least one item because it
                 // is created when its first item is added.
                 kvp.Value.Last().IsLast = true;
-                filteredList.Add(kvp.Value);
+                monthGroups.Add(kvp.Value);
             }
 
             // Now add it to the main grid
-            GroupedProjects = filteredList;
+            GroupedProjects = monthGroups;
             Device.BeginInvokeOnMainThread(() => ScrollToToday.Execute(null));
         }
 
