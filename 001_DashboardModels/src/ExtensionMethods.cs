@@ -15,14 +15,13 @@ namespace DashboardModels
         public static string JoinAndTrim(this List<string> strList, string seperator)
         {
             StringBuilder rtn = new StringBuilder();
-            // Despite its name, this becomes true after the first item is written, and from then
-            // on the separator is added before each item.
-            bool first = false;
+            // True once an item is written; from then on the separator is added before each item.
+            bool wroteAny = false;
             foreach (var str in strList)
             {
                 if (!string.IsNullOrEmpty(str))
                 {
-                    if (first)
+                    if (wroteAny)
                     {
                         rtn.Append(seperator + str.Trim());
                     }
@@ -30,7 +29,7 @@ namespace DashboardModels
                     {
                         rtn.Append(str.Trim());
                     }
-                    first = true;
+                    wroteAny = true;
                 }
             }
             return rtn.ToString();

@@ -37,7 +37,7 @@ namespace DashboardModels
         /// </summary>
         public double DistanceToLocationKm(Location location)
         {
-            int _earthMeanRadius = 6371;
+            int earthMeanRadiusKm = 6371;
             double dLat = DegreeToRadian(Convert.ToDouble(location.Latitude) - Convert.ToDouble(this.Latitude));
             double dLon = DegreeToRadian(Convert.ToDouble(location.Longitude) - Convert.ToDouble(this.Longitude));
             double a =
@@ -46,8 +46,7 @@ namespace DashboardModels
                     Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
             // Atan2 keeps the angle stable when a is close to 0 or 1.
             double c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
-            double d = _earthMeanRadius * c;
-            return d;
+            return earthMeanRadiusKm * c;
         }
         public double DistanceToLocationMi(Location location)
         {
