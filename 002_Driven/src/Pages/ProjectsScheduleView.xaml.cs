@@ -16,7 +16,7 @@ namespace Driven.Pages
         public ProjectsScheduleView()
         {
             InitializeComponent();
-            // The month headers and rows are built in code (ProjectsScheduleView.3/.4).
+            // The month headers and rows are built in code (ProjectsScheduleView.MonthHeaderCell/.ScheduleItemCell).
             ScheduleView.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
             ScheduleView.ItemTemplate = new DataTemplate(CreateScheduleItemCell);
         }

@@ -6,7 +6,7 @@ namespace Driven.Views
 {
     /// <summary>
     /// Second tab of the address carousel: the grouped address book. Its XAML is
-    /// Pages/AddressPage.2.xaml. A tapped row runs MyAddressSelectedCommand, a row's Delete action
+    /// MyAddressesView.xaml. A tapped row runs MyAddressSelectedCommand, a row's Delete action
     /// DeleteAddressCommand, each with the AddressBookEntry.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]

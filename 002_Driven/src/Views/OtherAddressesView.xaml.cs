@@ -6,7 +6,7 @@ namespace Driven.Views
 {
     /// <summary>
     /// Third tab of the address carousel: the passenger's addresses. Its XAML is
-    /// Pages/AddressPage.3.xaml. A tapped row runs OtherAddressSelectedCommand, the filled star
+    /// OtherAddressesView.xaml. A tapped row runs OtherAddressSelectedCommand, the filled star
     /// DeleteAddressCommand, each with the AddressBookEntry.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
