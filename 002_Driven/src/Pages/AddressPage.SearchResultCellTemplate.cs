@@ -66,9 +66,9 @@ namespace Driven.Pages
 						Source = "ic_star_black_24"
 					};
 					// Visibility is whatever the converter returns for the result's Source with
-					// parameter 2.
+					// the address book as parameter.
 					starIcon.SetBinding (VisualElement.IsVisibleProperty,
-						new Binding ("Source", converter: new IsEnumCastToIntEqual (), converterParameter: 2));
+						new Binding ("Source", converter: new IsEnumCastToIntEqual (), converterParameter: (int)DashboardModels.AddressSearchResultSource.AddressBook));
 					starIcon.HorizontalOptions = LayoutOptions.End;
 					rowLayout.Children.Add (starIcon);
 
