@@ -371,9 +371,7 @@ namespace Driven.ApiClient
         }
 
         /// <summary>
-        /// Goes through the fallback client, never sends auth headers and never retries. The
-        /// message is built once, so the lambda can only be invoked once, and its parameters are
-        /// unused.
+        /// Goes through the fallback client, never sends auth headers and never retries.
         /// </summary>
         public async Task<HttpResponseMessage> DoPostFallback(string url, string req)
         {
@@ -381,15 +379,10 @@ namespace Driven.ApiClient
             var stringContent = new StringContent(req, Encoding.UTF8, "application/json");
             var httpRequestMessage = this.CreateRequest(HttpMethod.Post, url, stringContent, false);
 
-            var post = new Func<string, string, Task<HttpResponseMessage>>(async (requestUrl, content) =>
-            {
-                return await this.fallbackHttpClient.SendAsync(httpRequestMessage);
-            });
-
             try
             {
                 CheckPinningStatus();
-                return await post.Invoke(url, req);
+                return await this.fallbackHttpClient.SendAsync(httpRequestMessage);
             }
             catch (Exception ex)
             {

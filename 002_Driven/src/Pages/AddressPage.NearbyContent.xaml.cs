@@ -90,7 +90,7 @@ namespace Driven.Pages
 
             noNetworkLayout.Children.Add(new Label
             {
-                Text = (string)((IMarkupExtension)new AppResourceExtension { Text = "NoNetworkData" }).ProvideValue(null),
+                Text = new AppResourceExtension { Text = "NoNetworkData" }.ProvideValue(null),
                 Style = (Style)FindStaticResource("SubTitleText")
             });
 

@@ -23,7 +23,7 @@ namespace Driven.Pages
             AddressPageModel model = (AddressPageModel)this.BindingContext;
             model.IsAppearing();
 			model.SetPage(this);
-            (FindByName("SearchBar") as View).Focus();
+            SearchBar.Focus();
         }
     }
 }

@@ -23,8 +23,7 @@ namespace Driven.Droid.CustomRenderers
             // native calendar.
             if(Control == null)
             {
-                var view = new Android.Widget.CalendarView(Context);
-                SetNativeControl(view);
+                SetNativeControl(new Android.Widget.CalendarView(Context));
             }
             
         }
