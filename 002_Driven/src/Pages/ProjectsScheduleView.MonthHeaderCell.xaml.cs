@@ -10,10 +10,10 @@ namespace Driven.Pages
     public partial class ProjectsScheduleView : ContentPage
     {
         /// <summary>
-        /// Builds one schedule row as a fresh cell; returns object so it can serve as a
+        /// Builds one month's group header as a fresh cell; returns object so it can serve as a
         /// DataTemplate factory, and each call must yield a new, unshared view tree.
         /// </summary>
-        private object LoadDataTemplate()
+        private object CreateMonthHeaderCell()
         {
             var background = new GradientBoxView();
             background.SetValue(GradientBoxView.StartColourProperty, new Color(0.9333333373069763, 0.9333333373069763, 0.9333333373069763, 1d));

@@ -17,7 +17,7 @@ namespace Driven.Pages
         {
             InitializeComponent();
             // The month headers and rows are built in code (ProjectsScheduleView.MonthHeaderCell/.ScheduleItemCell).
-            ScheduleView.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
+            ScheduleView.GroupHeaderTemplate = new DataTemplate(CreateMonthHeaderCell);
             ScheduleView.ItemTemplate = new DataTemplate(CreateScheduleItemCell);
         }
 

@@ -26,8 +26,8 @@ namespace Driven.Pages
             // place.
             Location loc = await FreshTinyIOCBuiltIn.Current.Resolve<IGps>().GetCurrentLocation(100);
 
-            var boundsModel = BindingContext as TrackingPageModel;
-            if (boundsModel?.MapBoundsPositions != null && boundsModel.MapBoundsPositions.Count > 0)
+            var pageModel = BindingContext as TrackingPageModel;
+            if (pageModel?.MapBoundsPositions != null && pageModel.MapBoundsPositions.Count > 0)
             {
                 return;
             }
@@ -62,7 +62,7 @@ namespace Driven.Pages
         public void UpdateDriverImage(UriImageSource uriImageSource)
         {
             // Returns quietly when no CircleImage named DriverImage is found.
-            var circleImage = WaypointCountLabel.FindByName("DriverImage") as CircleImage;
+            var circleImage = DriverDetailsGrid.FindByName("DriverImage") as CircleImage;
             if (circleImage != null)
             {
                 circleImage.Source = uriImageSource;
