@@ -11,7 +11,7 @@ using Xunit;
 namespace Driven.Tests
 {
     /// <summary>
-    /// The booking screen's jobs (U9-U21), from the app's start against the server stand-in,
+    /// The booking screen's jobs, from the app's start against the server stand-in,
     /// through the commands the pages bind.
     /// </summary>
     public class BookingJobsTests
@@ -71,7 +71,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U9_AGuestSignsInAndBooksFromTheCurrentPositionToASearchedAddress()
+        public void AGuestSignsInAndBooksFromTheCurrentPositionToASearchedAddress()
         {
             using (var host = Start(signedIn: false))
             {
@@ -100,7 +100,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U10_AnAddressComesFromTheAddressBookTabNearbyPlacesOrTheCurrentPosition()
+        public void AnAddressComesFromTheAddressBookTabNearbyPlacesOrTheCurrentPosition()
         {
             using (var host = Start(signedIn: true))
             {
@@ -134,7 +134,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U10_ASearchWaitsForTypingToPauseAndShowsTheLatestTerm()
+        public void ASearchWaitsForTypingToPauseAndShowsTheLatestTerm()
         {
             using (var host = Start(signedIn: false))
             {
@@ -150,7 +150,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U11_AStopGetsInstructionsAnotherDropOffIsAddedAndOneRemovedForALaterPickup()
+        public void AStopGetsInstructionsAnotherDropOffIsAddedAndOneRemovedForALaterPickup()
         {
             using (var host = Start(signedIn: true))
             {
@@ -187,7 +187,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U12_AnAirportPickupTakesItsFlightAndTheTimeFromTheLandingPlusTheDelay()
+        public void AnAirportPickupTakesItsFlightAndTheTimeFromTheLandingPlusTheDelay()
         {
             using (var host = Start(signedIn: true))
             {
@@ -240,7 +240,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U13_AVehicleThePassengerCannotUsuallyBookAsksFirst()
+        public void AVehicleThePassengerCannotUsuallyBookAsksFirst()
         {
             using (var host = Start(signedIn: true))
             {
@@ -261,7 +261,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U14_APassengerIsChosenWithNameboardAndCopyOrAddedAsNew()
+        public void APassengerIsChosenWithNameboardAndCopyOrAddedAsNew()
         {
             using (var host = Start(signedIn: true))
             {
@@ -302,7 +302,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U15_ThePaymentOptionChosenIsTheBookingsAndACardOnlyWhenThereIsOne()
+        public void ThePaymentOptionChosenIsTheBookingsAndACardOnlyWhenThereIsOne()
         {
             using (var host = Start(signedIn: true))
             {
@@ -330,7 +330,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U16_AddingACardAsksTheServerForASetupIntentAndHandsItToTheCardControl()
+        public void AddingACardAsksTheServerForASetupIntentAndHandsItToTheCardControl()
         {
             using (var host = Start(signedIn: true))
             {
@@ -355,7 +355,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U17_BillingReferencesAreTypedPickedFromAListAndSearchedForInALongOne()
+        public void BillingReferencesAreTypedPickedFromAListAndSearchedForInALongOne()
         {
             var server = DashboardApi.Server.Start(0);
             server.State.FindAccount("jane.doe@example.com").Profile.BillingReferences.Add(new BillingReference
@@ -391,7 +391,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U18_AnAcceptedVoucherTakesItsDiscountOffThePriceAndTheBooking()
+        public void AnAcceptedVoucherTakesItsDiscountOffThePriceAndTheBooking()
         {
             using (var host = Start(signedIn: true))
             {
@@ -413,7 +413,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U19_TheConfirmationShowsTheBookingAndOpensItsTrackingContactAndAllBookings()
+        public void TheConfirmationShowsTheBookingAndOpensItsTrackingContactAndAllBookings()
         {
             using (var host = Start(signedIn: true))
             {
@@ -438,7 +438,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U20_OnwardReturnAndRepeatBookingsStartFromTheBookingJustMade()
+        public void OnwardReturnAndRepeatBookingsStartFromTheBookingJustMade()
         {
             using (var host = Start(signedIn: true))
             {
@@ -467,7 +467,7 @@ namespace Driven.Tests
         }
 
         [Fact]
-        public void U21_AnAddressIsSavedToTheAddressBookAndForgotten()
+        public void AnAddressIsSavedToTheAddressBookAndForgotten()
         {
             using (var host = Start(signedIn: true))
             {

@@ -18,7 +18,7 @@ using Xunit;
 namespace Driven.Tests
 {
     /// <summary>
-    /// Manage bookings and live tracking (U22, U23, U24, A6, A8), from the app's start against the
+    /// Manage bookings and live tracking, from the app's start against the
     /// server stand-in, signed in from stored credentials as the seed's client.
     /// </summary>
     public class ManageBookingsJobsTests

@@ -15,7 +15,7 @@ using Xunit;
 namespace Driven.Tests
 {
     /// <summary>
-    /// The project jobs of a client allowed to see projects (U25-U32), from the app's start with
+    /// The project jobs of a client allowed to see projects, from the app's start with
     /// the seed login stored, and the rules they rest on.
     /// </summary>
     public class ProjectJobsTests
