@@ -125,6 +125,11 @@ namespace Driven.PageModels
             }
         }
 
+        /// <summary>
+        /// When the pickup is: now when as soon as possible, else the time chosen.
+        /// </summary>
+        private DateTime PickupTime => IsAsap ? DateTime.Now : PickupDateTime;
+
         public string PickupDateTimeText
         {
             get { return IsAsap ? "NOW" : PickupDateTime.ToString("ddd dd MMM yyyy HH:mm"); }
@@ -641,7 +646,7 @@ namespace Driven.PageModels
                     // An airport stop asks for the flight next.
                     await Task.Delay(300);
                     awaitingFlight = true;
-                    await PushPopup<FlightSearchModel>(new FlightSearchInit(waypoint.SequenceNo, true, IsAsap ? DateTime.Now : PickupDateTime));
+                    await PushPopup<FlightSearchModel>(new FlightSearchInit(waypoint.SequenceNo, true, PickupTime));
                 }
             };
             await App.MainNavigationContainer.PushPopup(popup, App.UsePopupAnimations);
@@ -658,7 +663,7 @@ namespace Driven.PageModels
             var popup = App.MainNavigationContainer.ResolvePageModelForPopup<EditAddressModel>(new EditAddressInit
             {
                 Waypoint = waypointViewModel,
-                PickupDateTime = IsAsap ? DateTime.Now : PickupDateTime,
+                PickupDateTime = PickupTime,
                 PassengerClientId = FullClientProfile != null && !FullClientProfile.IsSelectedPassengerMyself() ? FullClientProfile.GetSelectedPassenger().ClientContactId : 0,
                 IsLoggedIn = FullClientProfile != null
             });
@@ -814,7 +819,7 @@ namespace Driven.PageModels
                 Pickup = stops.First(),
                 Dropoff = stops.Last(),
                 Waypoints = stops,
-                PickupDateTime = IsAsap ? DateTime.Now : PickupDateTime,
+                PickupDateTime = PickupTime,
                 IsASAP = IsAsap,
                 AdditionalStops = stops.Count - 2,
                 UsingPersonalCard = FullClientProfile?.PaymentOptionChosen == PaymentOptionSelection.PersonalCard || FullClientProfile?.PaymentOptionChosen == PaymentOptionSelection.PaxPersonalCard,
@@ -884,7 +889,7 @@ namespace Driven.PageModels
             }
             var popup = App.MainNavigationContainer.ResolvePageModelForPopup<VoucherPopupModel>(new VoucherRequest
             {
-                PickupWhen = IsAsap ? DateTime.Now : PickupDateTime,
+                PickupWhen = PickupTime,
                 CreatedWhen = DateTime.Now,
                 LocationId = VehicleOption.Detail.LocationId,
                 Value = VehicleOption.Detail.SubTotal,
@@ -957,7 +962,7 @@ namespace Driven.PageModels
         {
             var detail = VehicleOption.Detail;
             var waypointSaves = Waypoints.Select(w => (WaypointSave)w.Waypoint).ToList();
-            waypointSaves[0].Time = IsAsap ? DateTime.Now : PickupDateTime;
+            waypointSaves[0].Time = PickupTime;
             waypointSaves[0].IsAsap = IsAsap;
             var passenger = (BookingPassenger)FullClientProfile.GetSelectedPassenger();
             passenger.IsLead = true;
@@ -987,7 +992,7 @@ namespace Driven.PageModels
                 PricingReference = new PricingReference { Guid = VehicleOption.Guid, VehicleSelection = detail.Id },
                 PricingDetail = detail,
                 Created = DateTime.Now,
-                BookedFor = IsAsap ? DateTime.Now : PickupDateTime
+                BookedFor = PickupTime
             };
         }
 
