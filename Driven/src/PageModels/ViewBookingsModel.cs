@@ -351,12 +351,8 @@ namespace Driven.PageModels
                 // Lists with two or fewer bookings are kept in server order.
                 if (bookingsWrapper.Bookings.Count > 2)
                 {
-                    // Sort bookings by date then by status to make reverse list into cancelled bookings at the end
-                    bookingsWrapper.Bookings.Sort(delegate (Booking x, Booking y) {
-                        return DateTime.Compare(x.BookedFor, y.BookedFor);
-                        });
-
-                    // false sorts before true, so cancelled bookings go to the end of the list.
+                    // Sort bookings by status, then by date within it, so cancelled bookings go to
+                    // the end (false sorts before true); one sort, as List.Sort is not stable.
                     bookingsWrapper.Bookings.Sort(delegate (Booking x, Booking y)
                     {
                         int result = x.Canceled.CompareTo(y.Canceled);

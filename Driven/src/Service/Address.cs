@@ -84,9 +84,8 @@ namespace Driven.Service
                 distancesFromCurrentLocation.Add(distanceAndAddress);
             }
 
-            distancesFromCurrentLocation.Sort((x, y) => x.Key.CompareTo(y.Key));
-            // List.Sort is not stable, so this second sort on Type also compares distance within
-            // one type; the closest entry of the lowest Type comes first.
+            // One sort on Type, then distance within one type, as List.Sort is not stable; the
+            // closest entry of the lowest Type comes first.
             distancesFromCurrentLocation.Sort((x, y) => x.Value.Type != y.Value.Type ? x.Value.Type.CompareTo(y.Value.Type) : x.Key.CompareTo(y.Key));
             // Only the first entry after sorting is examined: it is returned if it lies inside the
             // radius, otherwise the loop breaks and null is returned, even when a later entry is
