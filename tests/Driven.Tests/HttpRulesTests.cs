@@ -27,13 +27,14 @@ namespace Driven.Tests
         {
             public static readonly List<string> Sent = new List<string>();
             public static readonly Dictionary<string, Queue<HttpStatusCode>> Scheduled = new Dictionary<string, Queue<HttpStatusCode>>();
-            public static ScriptedHandler First;
+            public static ScriptedHandler First, Last;
 
             public event EventHandler<bool> PinningCheckResult;
 
             public ScriptedHandler()
             {
                 First = First ?? this;
+                Last = this;
             }
 
             public void ReportPinning(bool passed) => PinningCheckResult?.Invoke(this, passed);
@@ -133,6 +134,11 @@ namespace Driven.Tests
             var blocked = await Assert.ThrowsAsync<Exception>(() => address.GetAirports(auth));
             Assert.Contains("pinning", blocked.Message);
             Assert.Equal(1, warnings);
+            Assert.Empty(SentTo("/address/getairports"));
+
+            // The fallback client's passing check leaves the main client's failure in force.
+            ScriptedHandler.Last.ReportPinning(true);
+            await Assert.ThrowsAsync<Exception>(() => address.GetAirports(auth));
             Assert.Empty(SentTo("/address/getairports"));
 
             ScriptedHandler.First.ReportPinning(true);

@@ -40,10 +40,12 @@ namespace Driven.ApiClient
 
         /// <summary>
         /// Both flags are shared by the main and fallback handlers, so whichever reported last
-        /// decides whether requests are blocked.
+        /// decides whether requests are blocked, except that a passing fallback check does not
+        /// clear a failure of the main client.
         /// </summary>
         private bool hasPerformedPinningCheck = false;
         private bool pinningCheckResult = false;
+        private bool mainPinningCheckFailed = false;
 
         #region Event Handling
 
@@ -95,12 +97,13 @@ namespace Driven.ApiClient
 
         /// <summary>
         /// Records the latest result and raises ShowConnectionWarning on every failed check. Once a
-        /// failure is recorded, later requests are blocked until a passing check is reported.
+        /// failure is recorded, later requests are blocked until this client reports a passing check.
         /// </summary>
         private void MainNativeHttpMessageHandler_PinningCheckResult(object sender, bool e)
         {
             this.hasPerformedPinningCheck = true;
             this.pinningCheckResult = e;
+            this.mainPinningCheckFailed = !e;
 
             // If we don't trust this connection
             if (!e)
@@ -112,7 +115,7 @@ namespace Driven.ApiClient
         private void FallbackNativeHttpMessageHandler_PinningCheckResult(object sender, bool e)
         {
             this.hasPerformedPinningCheck = true;
-            this.pinningCheckResult = e;
+            this.pinningCheckResult = e && !this.mainPinningCheckFailed;
 
             // If we don't trust this connection
             if (!e)
@@ -303,11 +306,10 @@ namespace Driven.ApiClient
         public async Task<HttpResponseMessage> DoPut(string url, string req, bool sendHeaders = false)
         {
             Logger.Add($"HttpClientWrapper: PUT {url}");
-            // The content is created once outside the factory, so a retry after 401 or 403 reuses
-            // content that the first send may already have disposed.
-            var content = new StringContent(req, Encoding.UTF8, "application/json");
             var request = new Func<Task<HttpResponseMessage>>(async () =>
             {
+                // Content is rebuilt inside the factory so that each retry gets a fresh body.
+                var content = new StringContent(req, Encoding.UTF8, "application/json");
                 var r = this.CreateRequest(HttpMethod.Put, url, content, sendHeaders);
                 return await this.mainHttpClient.SendAsync(r);
             });
